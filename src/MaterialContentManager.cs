@@ -1,0 +1,129 @@
+using UnityEngine;
+using System.Collections;
+
+[AddComponentMenu("Unity_Pro/scripts/gameObject/MaterialContentManager")]
+public class MaterialContentManager : MonoBehaviour {
+	private Core _core = Core.getInstance();
+	
+	void Start () {
+		_core.view.materialContentManager = this;
+		initData();
+	}
+	
+	// Update is called once per frame
+	void Update () {
+	
+	}
+
+	public void initData(){
+		//get grades;
+		System.Collections.ArrayList grades = _core.dataManager.getMainMaterialsPropItems(ClientPredef.MATERIAL_GRADE);
+		GameObject ParentNameObj = GameObject.Find ("Grade");
+		
+		foreach(Transform child in ParentNameObj.transform)
+		{
+			MaterialContent mc = child.GetComponent<MaterialContent>();
+			if(mc != null)
+			{
+				string id = child.name.Replace("Content",string.Empty);
+				int cid = int.Parse(id);
+				ItemData item = _core.dataManager.getMaterialContentById(cid,ClientPredef.MATERIAL_GRADE);
+				if(item != null)
+				{
+					mc.data = item;
+				}
+			}
+		}
+	}
+
+	public void restGrade(){
+		GameObject ParentNameObj = GameObject.Find ("Grade");
+		
+		foreach(Transform child in ParentNameObj.transform)
+		{
+			MaterialContent mc = child.GetComponent<MaterialContent>();
+			if(mc != null)
+			{
+				mc.rest();
+			}
+		}
+	}
+
+	public void restPattern(){
+		GameObject ParentNameObj = GameObject.Find ("Pattern");
+		
+		foreach(Transform child in ParentNameObj.transform)
+		{
+			MaterialContent mc = child.GetComponent<MaterialContent>();
+			if(mc != null)
+			{
+				mc.rest();
+			}
+		}
+	}
+
+	public void restGauze(){
+		GameObject ParentNameObj = GameObject.Find ("Gauze");
+		
+		foreach(Transform child in ParentNameObj.transform)
+		{
+			MaterialContent mc = child.GetComponent<MaterialContent>();
+			if(mc != null)
+			{
+				mc.rest();
+			}
+		}
+	}
+
+	public void restElement(){
+		GameObject ParentNameObj = GameObject.Find ("Element");
+		
+		foreach(Transform child in ParentNameObj.transform)
+		{
+			MaterialContent mc = child.GetComponent<MaterialContent>();
+			if(mc != null)
+			{
+				mc.rest();
+			}
+		}
+	}
+
+	public void restSeason(){
+		GameObject ParentNameObj = GameObject.Find ("Season");
+
+		foreach(Transform child in ParentNameObj.transform)
+		{
+			MaterialContent mc = child.GetComponent<MaterialContent>();
+			if(mc != null)
+			{
+				mc.rest();
+			}
+		}
+	}
+
+	public void restBrand(){
+		GameObject ParentNameObj = GameObject.Find ("Brand");
+		
+		foreach(Transform child in ParentNameObj.transform)
+		{
+			MaterialContent mc = child.GetComponent<MaterialContent>();
+			if(mc != null)
+			{
+				mc.rest();
+			}
+		}
+	}
+
+	public void restColor(){
+		GameObject ParentNameObj = GameObject.Find ("Color");
+		
+		foreach(Transform child in ParentNameObj.transform)
+		{
+			MaterialContent mc = child.GetComponent<MaterialContent>();
+			if(mc != null)
+			{
+				mc.rest();
+			}
+		}
+	}
+}
