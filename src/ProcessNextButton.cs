@@ -491,10 +491,8 @@ public class ProcessNextButton:MonoBehaviour{
 		material = getMainMaterial();//获取主料
 		if (material != null) {
 			mMaterialId = material.number;
-			// The composition name is read straight from the lookup result, with no null check on
-			// content.
 			ItemData content = _core.dataManager.getMaterialContentByProp(ClientPredef.MATERIAL_ELEMENT, material.element);
-				mName = content.name;
+				mName = content != null ? content.name : "无";
 		} else {
 			mMaterialId = "无";
 			mName = "无";
@@ -504,7 +502,7 @@ public class ProcessNextButton:MonoBehaviour{
 		if (material != null) {
 			innerMaterialId = material.number;
 			ItemData content = _core.dataManager.getMaterialContentByProp(ClientPredef.MATERIAL_ELEMENT, material.element);
-				innerName = content.name;
+				innerName = content != null ? content.name : "无";
 		} else {
 			innerName = "无";
 			innerMaterialId = "无";
@@ -515,7 +513,7 @@ public class ProcessNextButton:MonoBehaviour{
 			cMaterialId = material.number;
 			
 			ItemData content=_core.dataManager.getMaterialContentByProp(ClientPredef.MATERIAL_ELEMENT, material.element);
-				cName = content.name;
+				cName = content != null ? content.name : "无";
 		}else{
 			// With no blend chosen, the blend fields repeat the main material's number and
 			// composition. If the main material is also missing, both end up as "无".
@@ -609,7 +607,7 @@ public class ProcessNextButton:MonoBehaviour{
 		if (material != null) {
 			mMaterialId = material.number;
 			ItemData content = _core.dataManager.getMaterialContentByProp(ClientPredef.MATERIAL_ELEMENT, material.element);
-				mName = content.name;
+				mName = content != null ? content.name : "无";
 		} else {
 			mMaterialId = "无";
 			mName = "无";
@@ -620,7 +618,7 @@ public class ProcessNextButton:MonoBehaviour{
 		if (material != null) {
 			innerMaterialId = material.number;
 			ItemData content = _core.dataManager.getMaterialContentByProp(ClientPredef.MATERIAL_ELEMENT, material.element);
-				innerName = content.name;
+				innerName = content != null ? content.name : "无";
 		} else {
 			innerName = "无";
 			innerMaterialId = "无";
@@ -632,7 +630,7 @@ public class ProcessNextButton:MonoBehaviour{
 			cMaterialId = material.number;
 			
 			ItemData content=_core.dataManager.getMaterialContentByProp(ClientPredef.MATERIAL_ELEMENT, material.element);
-				cName = content.name;
+				cName = content != null ? content.name : "无";
 		}else{
 			cMaterialId = mMaterialId;
 			cName = mName;
@@ -674,7 +672,7 @@ public class ProcessNextButton:MonoBehaviour{
 		if (material != null) {
 			otherMaterialId = material.number;
 			ItemData content = _core.dataManager.getMaterialContentByProp(ClientPredef.MATERIAL_ELEMENT, material.element);
-				otherMaterialElement = content.name;
+				otherMaterialElement = content != null ? content.name : "无";
 		} else {
 			otherMaterialId = "无";
 			otherMaterialElement = "无";
@@ -684,7 +682,7 @@ public class ProcessNextButton:MonoBehaviour{
 		if(material != null){
 			otherCMaterialId = material.number;
 			ItemData content=_core.dataManager.getMaterialContentByProp(ClientPredef.MATERIAL_ELEMENT, material.element);
-				otherCMaterialElement = content.name;
+				otherCMaterialElement = content != null ? content.name : "无";
 			
 		}else{
 			otherCMaterialId=otherMaterialId;
@@ -735,7 +733,7 @@ public class ProcessNextButton:MonoBehaviour{
 		if (material != null) {
 			mMaterialId = material.number;
 			ItemData content = _core.dataManager.getMaterialContentByProp(ClientPredef.MATERIAL_ELEMENT, material.element);
-			mMaterialElement = content.name;
+			mMaterialElement = content != null ? content.name : "无";
 		} else {
 			mMaterialId = "无";
 			mMaterialElement = "无";
@@ -747,7 +745,7 @@ public class ProcessNextButton:MonoBehaviour{
 		if (material != null) {
 			innerMaterial = material.number;
 			ItemData content = _core.dataManager.getMaterialContentByProp(ClientPredef.MATERIAL_ELEMENT, material.element);
-			innerElement = content.name;
+			innerElement = content != null ? content.name : "无";
 		} else {
 			innerMaterial = "无";
 			innerElement = "无";
@@ -757,7 +755,7 @@ public class ProcessNextButton:MonoBehaviour{
 		if(material != null){
 			cMaterialId = material.number;
 			ItemData content=_core.dataManager.getMaterialContentByProp(ClientPredef.MATERIAL_ELEMENT, material.element);
-				cMaterialElement=content.name;
+				cMaterialElement=content != null ? content.name : "无";
 		}else{
 			cMaterialId=mMaterialId;
 			cMaterialElement=mMaterialElement;
@@ -825,7 +823,7 @@ public class ProcessNextButton:MonoBehaviour{
 		if (material != null) {
 			mMaterialId = material.number;
 			ItemData content = _core.dataManager.getMaterialContentByProp(ClientPredef.MATERIAL_ELEMENT, material.element);
-			mMaterialElement = content.name;
+			mMaterialElement = content != null ? content.name : "无";
 		} else {
 			mMaterialId = "无";
 			mMaterialElement = "无";
@@ -837,7 +835,7 @@ public class ProcessNextButton:MonoBehaviour{
 		if (material != null) {
 			innerMaterialId = material.number;
 			ItemData content = _core.dataManager.getMaterialContentByProp(ClientPredef.MATERIAL_ELEMENT, material.element);
-			innerMaterialElement = content.name;
+			innerMaterialElement = content != null ? content.name : "无";
 		} else {
 			innerMaterialId = "无";
 			innerMaterialElement = "无";
@@ -847,7 +845,7 @@ public class ProcessNextButton:MonoBehaviour{
 		if(material != null){
 			cMaterialId = material.number;
 			ItemData content=_core.dataManager.getMaterialContentByProp(ClientPredef.MATERIAL_ELEMENT, material.element);
-			cMaterialElement=content.name;
+			cMaterialElement=content != null ? content.name : "无";
 		}else{
 			cMaterialId=mMaterialId;
 			cMaterialElement=mMaterialElement;
@@ -897,7 +895,7 @@ public class ProcessNextButton:MonoBehaviour{
 		if (material != null) {
 			mMaterialId = material.number;
 			ItemData content = _core.dataManager.getMaterialContentByProp(ClientPredef.MATERIAL_ELEMENT, material.element);
-			mMaterialElement = content.name;
+			mMaterialElement = content != null ? content.name : "无";
 		} else {
 			mMaterialId = "无";
 			mMaterialElement = "无";
@@ -908,7 +906,7 @@ public class ProcessNextButton:MonoBehaviour{
 		if (material != null) {
 			innerMaterialId = material.number;
 			ItemData content = _core.dataManager.getMaterialContentByProp(ClientPredef.MATERIAL_ELEMENT, material.element);
-			innerMaterialElement = content.name;
+			innerMaterialElement = content != null ? content.name : "无";
 		} else {
 			innerMaterialId="无";
 			innerMaterialElement="无";
@@ -918,7 +916,7 @@ public class ProcessNextButton:MonoBehaviour{
 		if(material != null){
 			cMaterialId = material.number;
 			ItemData content=_core.dataManager.getMaterialContentByProp(ClientPredef.MATERIAL_ELEMENT, material.element);
-			cElement=content.name;
+			cElement=content != null ? content.name : "无";
 		}else{
 			cMaterialId=mMaterialId;
 			cElement=mMaterialElement;
@@ -998,7 +996,7 @@ public class ProcessNextButton:MonoBehaviour{
 		if (material != null) {
 			mMaterialId = material.number;
 			ItemData content = _core.dataManager.getMaterialContentByProp(ClientPredef.MATERIAL_ELEMENT, material.element);
-			mMaterialElement = content.name;
+			mMaterialElement = content != null ? content.name : "无";
 		}
 		else 
 		{
@@ -1012,7 +1010,7 @@ public class ProcessNextButton:MonoBehaviour{
 		{
 			innerMaterialId = material.number;
 			ItemData content = _core.dataManager.getMaterialContentByProp(ClientPredef.MATERIAL_ELEMENT, material.element);
-			innerMaterialElement = content.name;
+			innerMaterialElement = content != null ? content.name : "无";
 		}
 		else
 		{
@@ -1025,7 +1023,7 @@ public class ProcessNextButton:MonoBehaviour{
 		{
 			cMaterialId = material.number;  
 			ItemData content=_core.dataManager.getMaterialContentByProp(ClientPredef.MATERIAL_ELEMENT, material.element);
-			cMaterialElement=content.name;
+			cMaterialElement=content != null ? content.name : "无";
 		}
 		else
 		{

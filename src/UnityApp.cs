@@ -1,7 +1,6 @@
 using UnityEngine;
 using System.Collections;
 using System.Collections.Generic;
-using HTTP;
 using LitJson;
 
 [AddComponentMenu("Unity_Pro/scripts/UnityApp")]
@@ -16,8 +15,11 @@ public class UnityApp : MonoBehaviour {
 	
 	public string curModel=string.Empty;
 	
+	private Core _core=Core.getInstance();
+	
 	void Awake(){
 		new Engine();
+		_core.call=this;
 	}
 	
 	void Start () {
@@ -56,7 +58,7 @@ public class UnityApp : MonoBehaviour {
 	
 	public IEnumerator IpicUpLoad(WWWForm newForm)
     {
-        WWW www = new WWW("http://192.168.1.19/Home/VisitModel/upfile", newForm);
+        WWW www = new WWW(SystemGlobal.domain + "/Home/VisitModel/upfile", newForm);
         yield return www;
         // Only a successful response is read. The replies "-1", "-2" and "-3" are only logged, and
         // any other text is stored as the image result.
@@ -75,6 +77,80 @@ public class UnityApp : MonoBehaviour {
     }
 	
 	public void docCaptureImage(){
+		StartCoroutine(upLoadCapture());
+	}
+	
+	/// <summary>
+	/// Captures the screen, uploads it, then opens the order page of the current product.
+	/// </summary>
+	private IEnumerator upLoadCapture(){
+		Texture2D image=new Texture2D(Screen.width,Screen.height);
+		image.ReadPixels(new Rect(0,0,Screen.width,Screen.height),0,0);
+		image.Apply();
+		WWWForm form=new WWWForm();
+		form.AddBinaryData("file",image.EncodeToPNG(),"capture.png","image/png");
+		yield return StartCoroutine(IpicUpLoad(form));
+		ProcessNextButton next=_core.view.processNextButton.GetComponent<ProcessNextButton>();
+		switch(SystemGlobal.productId){
+			case ClientPredef.PRODUCT_ENTIRESUIT: next.processEntireSuitOrder(); break;
+			case ClientPredef.PRODUCT_TROUSERS: next.processTrousersOrder(); break;
+			case ClientPredef.PRODUCT_SHIRT: next.processShirtOrder(); break;
+			case ClientPredef.PRODUCT_VEST: next.processVestOrder(); break;
+			case ClientPredef.PRODUCT_TOPCOAT: next.processTopCoatOrder(); break;
+			default: next.processSuitOrder(); break;
+		}
+	}
+	
+	//读取配置
+	public void openRegister(){
+		StartCoroutine(_core.callBack.configData());
+	}
+	
+	//用户登录
+	public void reqestUserLogin(string userName,string password,string mac){
+		WWWForm form=new WWWForm();
+		form.AddField("username",userName);
+		form.AddField("password",password);
+		form.AddField("mac",mac);
+		StartCoroutine(userLogin(form,userName,password));
+	}
+	
+	/// <summary>
+	/// The answer is saved whatever it is; "-1" to "-4" show Login's messages, anything else is
+	/// the user's id.
+	/// </summary>
+	private IEnumerator userLogin(WWWForm form,string userName,string password){
+		WWW www=new WWW(SystemGlobal.businessDomain+"/index.php/Home/User/login",form);
+		yield return www;
+		if(www.error==null && www.isDone){
+			string m_info=www.text;
+			_core.dataManager.saveUserData(m_info,userName,password);
+			if(m_info=="-1")
+				_core.view.login.longinError1();
+			else if(m_info=="-2")
+				_core.view.login.longinError2();
+			else if(m_info=="-3")
+				_core.view.login.longinError3();
+			else if(m_info=="-4")
+				_core.view.login.longinError4();
+			else{
+				_core.user.id=int.Parse(m_info);
+				_core.view.login.loginSuccess();
+			}
+		}
+	}
+	
+	//数据更新
+	public void requestDataUpdate(){
+		StartCoroutine(dataUpdate());
+	}
+	
+	private IEnumerator dataUpdate(){
+		WWW www=new WWW(SystemGlobal.businessDomain+"/index.php/Home/Material/index");
+		yield return www;
+		if(www.error==null && www.isDone){
+			_core.callBack.onDataUpdate(www.text,true);
+		}
 	}
 	
 

@@ -1,0 +1,5 @@
+using UnityEngine;
+
+[AddComponentMenu("Unity_Pro/scripts/gameObject/ProcessRetreatButton")]
+public class ProcessRetreatButton : MonoBehaviour {
+}

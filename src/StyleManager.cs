@@ -1,0 +1,6 @@
+using UnityEngine;
+
+[AddComponentMenu("Unity_Pro/scripts/StyleManager")]
+public class StyleManager
+{
+}
