@@ -65,9 +65,9 @@ static class App
 		return m.Value;
 	}
 
-	public static StubServer Server (string dataDir = null)
+	public static StubServer Server (string dataDir = null, string uploadDir = null)
 	{
-		StubServer server = new StubServer (dataDir ?? Path.Combine (Root, "stubs", "Server", "data"), NewDir (), StubServer.ReadPort (Root));
+		StubServer server = new StubServer (dataDir ?? Path.Combine (Root, "stubs", "Server", "data"), uploadDir ?? NewDir (), StubServer.ReadPort (Root));
 		server.Start ();
 		return server;
 	}
