@@ -65,6 +65,14 @@ static class App
 		return m.Value;
 	}
 
+	/// <summary>
+	/// The shown lines from the named object on.
+	/// </summary>
+	public static string Below (string shown, string name)
+	{
+		return shown.Substring (shown.IndexOf (Line (shown, name)));
+	}
+
 	public static StubServer Server (string dataDir = null, string uploadDir = null)
 	{
 		StubServer server = new StubServer (dataDir ?? Path.Combine (Root, "stubs", "Server", "data"), uploadDir ?? NewDir (), StubServer.ReadPort (Root));
