@@ -12,7 +12,6 @@ namespace UnityEngine
 		public GameObject gameObject { get; internal set; }
 		public Transform transform { get { return gameObject.transform; } }
 		public Renderer renderer { get { return gameObject.renderer; } }
-		public string tag { get { return gameObject.tag; } }
 
 		public override string name
 		{
@@ -23,11 +22,6 @@ namespace UnityEngine
 		public T GetComponent<T> () where T : class
 		{
 			return gameObject.GetComponent<T> ();
-		}
-
-		public Component GetComponent (Type type)
-		{
-			return gameObject.GetComponent (type);
 		}
 
 		public T GetComponentInChildren<T> () where T : class

@@ -80,10 +80,5 @@ namespace UnityEngine
 		{
 			return base.GetHashCode ();
 		}
-
-		public override string ToString ()
-		{
-			return name;
-		}
 	}
 }

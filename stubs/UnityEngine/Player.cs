@@ -12,8 +12,12 @@ namespace UnityEngine
 {
 	public static class Player
 	{
-		public static float frameStep = 1f / 30f;
-		public static int frameCount;
+		private const float frameStep = 1f / 30f;
+		private static int frameCount;
+
+		/// <summary>
+		/// Set by Application.Quit: the host stops after this frame.
+		/// </summary>
 		public static bool quit;
 
 		internal static bool loadingTemplate;

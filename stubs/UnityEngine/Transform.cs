@@ -55,13 +55,6 @@ namespace UnityEngine
 			euler = new Vector3 (euler.x + eulers.x, euler.y + eulers.y, euler.z + eulers.z);
 		}
 
-		public int childCount { get { return children.Count; } }
-
-		public Transform GetChild (int index)
-		{
-			return children[index];
-		}
-
 		public IEnumerator GetEnumerator ()
 		{
 			return children.ToArray ().GetEnumerator ();
