@@ -51,7 +51,8 @@ public static class Scene
 			GameObject list = Make (areas[i] + "List", fitting);
 			list.transform.localScale = i == 0 ? new Vector3 (1, 1, 1) : new Vector3 (0, 0, 0);
 			Make (areas[i] + "Grid", i == 0 ? Make ("MainMaterialClipView", list) : list, grids[i], typeof(UIGrid));
-			Make (areas[i] + "Scroll", list, typeof(UIScrollBar));
+			if (i < 2)
+				Make (areas[i] + "Scroll", list, typeof(UIScrollBar));
 		}
 		Button ("PartsTabButton", fitting, typeof(MaterialTabButton)).GetComponent<MaterialTabButton> ().tabButtonId = 8;
 		Make ("SearchUI", fitting);

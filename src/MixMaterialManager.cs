@@ -68,7 +68,7 @@ public class MixMaterialManager
 		switch(SystemGlobal.productId)
 		{
 			case ClientPredef.PRODUCT_ENTIRESUIT:
-				return SystemGlobal.process == ClientPredef.PROCESS_OTHER_VIRTUAL ? SystemGlobal.mixTrousers : SystemGlobal.mixEntireSuit;
+				return SystemGlobal.mixEntireSuit;
 			case ClientPredef.PRODUCT_SUIT:
 				return SystemGlobal.mixSuit;
 			case ClientPredef.PRODUCT_TROUSERS:
@@ -104,10 +104,9 @@ public class MixMaterialManager
 	/// </summary>
 	public void show(MaterialVO vo)
 	{
-		bool other = SystemGlobal.process == ClientPredef.PROCESS_OTHER_VIRTUAL;
-		MaterialVO mix = vo != null ? vo : (other ? SystemGlobal.otherMixMaterialVO : SystemGlobal.mixMaterialVo);
+		MaterialVO mix = vo != null ? vo : SystemGlobal.mixMaterialVo;
 		ArrayList parts = getMixParts();
-		ArrayList items = _core.dataManager.getMixDetails(other ? SystemGlobal.otherEditionState : SystemGlobal.editionState);
+		ArrayList items = _core.dataManager.getMixDetails(SystemGlobal.editionState);
 		for(int i = 0; i < items.Count; i++)
 		{
 			ItemData item = (ItemData)items[i];

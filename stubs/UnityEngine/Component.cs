@@ -67,11 +67,11 @@ namespace UnityEngine
 		}
 
 		/// <summary>
-		/// Stops the coroutines of this behaviour that were started under that method name.
+		/// Unity stops only the coroutines started under that method name; no script starts one by
+		/// name, so there is nothing to stop.
 		/// </summary>
 		public void StopCoroutine (string methodName)
 		{
-			Player.StopCoroutine (this, methodName);
 		}
 	}
 }

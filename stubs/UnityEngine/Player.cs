@@ -195,18 +195,12 @@ namespace UnityEngine
 				Mark (child.gameObject);
 		}
 
-		internal static Coroutine StartCoroutine (MonoBehaviour owner, IEnumerator routine, string methodName = null)
+		internal static Coroutine StartCoroutine (MonoBehaviour owner, IEnumerator routine)
 		{
-			Coroutine co = new Coroutine { owner = owner, routine = routine, methodName = methodName };
+			Coroutine co = new Coroutine { owner = owner, routine = routine };
 			coroutines.Add (co);
 			Step (co);
 			return co;
-		}
-
-		internal static void StopCoroutine (MonoBehaviour owner, string methodName)
-		{
-			foreach (Coroutine co in coroutines.Where (c => c.owner == owner && c.methodName == methodName).ToArray ())
-				Stop (co);
 		}
 
 		private static void Stop (Coroutine co)

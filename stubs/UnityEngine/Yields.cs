@@ -29,7 +29,6 @@ namespace UnityEngine
 	{
 		internal MonoBehaviour owner;
 		internal IEnumerator routine;
-		internal string methodName;
 		internal object waitFor;
 		internal float resumeAt;
 		internal long stamp;
