@@ -72,7 +72,7 @@ public static class Scene
 		Make ("Password", login, typeof(UIInput));
 		Button ("LoginButton", login, typeof(LoginButton));
 
-		Button ("ProcessNextButton", null, typeof(ProcessNextButton));
+		Button ("ProcessNextButton", null, typeof(ProcessNextButton)).GetComponent<ProcessNextButton> ().productId = ClientPredef.PRODUCT_SUIT;
 		Player.EndScene ();
 	}
 

@@ -56,9 +56,9 @@ public class ServerJobTests
 	{
 		string uploads = NewDir ();
 		using StubServer server = Server (uploadDir: uploads);
-		string o = Run ("click ProcessNextButton; click Gender1; click ProcessNextButton; click MainMaterialTabButton; click ProcessNextButton");
+		string o = Run ("click BeginButton; click EditionButton; click EditionIconPfb2; click InnerMaterialTabButton; click MainMaterialTabButton; click MainMaterialGrid/Material1; wait 6; click ProcessNextButton");
 		string url = Regex.Match (o, "^OpenURL (.*)$", RegexOptions.Multiline).Groups[1].Value;
-		Assert.Contains ("/index.php/Home/VisitModel/index/model/1/m_material/ZS1001/jl_material/无/c_material/ZS1001/menjin/门襟1扣/linxin/平驳领/xiongdai/船型/xiadai/标准/xiukou/一粒扣/houcha/单衩/", url);
+		Assert.Contains ("/index.php/Home/VisitModel/index/model/1/m_material/ZS1002/jl_material/ZS2001/c_material/ZS1002/menjin/门襟3扣/linxin/平驳领/xiongdai/船型/xiadai/标准/xiukou/一粒扣/houcha/单衩/", url);
 		string pic = url.Substring (url.LastIndexOf ("/pic/") + 5);
 		Assert.True (File.Exists (Path.Combine (uploads, pic)), pic);
 	}
