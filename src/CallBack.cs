@@ -297,11 +297,13 @@ public class CallBack : MonoBehaviour
 					if(SystemGlobal.process == ClientPredef.PROCESS_VIRTUAL && ed.id == SystemGlobal.editionState)
 					{
 						ed.selected = true;
+						break;
 					}
 
 					if(SystemGlobal.process == ClientPredef.PROCESS_OTHER_VIRTUAL && ed.id == SystemGlobal.otherEditionState)
 					{
 						ed.selected = true;
+						break;
 					}
 				}
 			}

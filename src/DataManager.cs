@@ -139,7 +139,7 @@ public class DataManager
 		vo = new MaterialVO();
 		vo.id = -9;
 		vo.number = "1007";
-		vo.modelArea = new int[6];
+		vo.modelArea = new int[5];
 		vo.modelArea[0] = 1;
 		vo.modelArea[1] = 2;
 		vo.modelArea[2] = 3;
@@ -200,7 +200,7 @@ public class DataManager
 	public void saveUserData(string text, string userName, string pass)
 	{
 		string filePath = Application.persistentDataPath + "/userData.dat";
-		File.WriteAllLines(filePath, new string[] { text , userName, pass} );	
+		File.WriteAllLines(filePath, new string[] { text , userName} );	
 	}
 	
 	public void saveMachineData(string text)

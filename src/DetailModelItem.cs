@@ -119,7 +119,7 @@ public class DetailModelItem : MonoBehaviour {
 			// 346/347 with Detail_338 present.
 			if((data.id == 318 || data.id == 319) && model1 != null || (data.id == 346 || data.id == 347) && model2 != null)
 			{
-				if(!data.init)
+				if(!data.init && model != null)
 				{
 					model.transform.localScale= new Vector3(0f, 0f, 0f);
 				}

@@ -124,7 +124,7 @@ public class EditionGrid : MonoBehaviour {
 					child.localScale=new Vector3(1,1,1);
 				}
 	      	}
-	      	innerObject=GameObject.Find("InnerModels");
+	      	innerObject=GameObject.Find("OtherModels");
 	      	if(innerObject!=null)
 	      	{
 	      		foreach (Transform child in innerObject.transform) 

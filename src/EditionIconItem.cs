@@ -224,7 +224,8 @@ public class EditionIconItem : MonoBehaviour {
         _core.view.mainBody.SetActive(true);
         if (!_core.view.loading.activeSelf && !SystemGlobal.materialLoading) {
             
-            // Cleared by Times about five seconds after the models are built.
+            // Cleared by Times about five seconds after the models are built, or at once when the
+            // edition has no main model.
             SystemGlobal.loading = true;
             if ( data != null && data.id > 0 ) {
                 UISprite sp1 = this.GetComponentsInChildren<UISprite>()[0];
@@ -437,6 +438,9 @@ public class EditionIconItem : MonoBehaviour {
 						// start never clears it.
 						StartCoroutine(Times(5f));
                         StartCoroutine(Func()); 
+                    } else {
+                        SystemGlobal.materialLoading = false;
+                        SystemGlobal.loading = false;
                     }
                 }
             }

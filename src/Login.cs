@@ -117,10 +117,12 @@ public class Login: MonoBehaviour {
 					if(SystemGlobal.process == ClientPredef.PROCESS_VIRTUAL && EditionItem.id == SystemGlobal.editionState)
 					{
 						EditionItem.selected = true;
+						break;
 					}
 					if(SystemGlobal.process == ClientPredef.PROCESS_OTHER_VIRTUAL && EditionItem.id == SystemGlobal.otherEditionState)
 					{
 						EditionItem.selected = true;
+						break;
 					}
 				}
 			}else{

@@ -97,7 +97,7 @@ public class MaterialItem : MonoBehaviour {
 			
 			if(data.type==ClientPredef.MATERIAL_MAIN){
 				// While the shirt tab is active, a main-type swatch does not clear the main grid's
-				// selection or change the label.
+				// selection, change the label or replace the main fabric choice.
 				if(!_core.view.shirtMaterialTabButton.GetComponent<MaterialTabButton>().selected){
 					_core.view.mainMaterialGrid.restMaterialSelect();
 				}
@@ -106,8 +106,8 @@ public class MaterialItem : MonoBehaviour {
 					_core.view.descLabel1.SetActive(true);
 					UILabel label = _core.view.descLabel1.GetComponent<UILabel>();
 					label.text = "编号: " + data.number;
+					SystemGlobal.mainMaterialVo = data;
 				}
-				SystemGlobal.mainMaterialVo = data;
 			}
 			if(data.type==ClientPredef.MATERIAL_INNER){
 				_core.view.innerMaterialGrid.restMaterialSelect();

@@ -82,14 +82,12 @@ public class MaterialTabButton : MonoBehaviour{
 					collocationId = SystemGlobal.collocationId;
 					ItemData collocation = _core.dataManager.getCollocation(SystemGlobal.collocationId);
 					if(collocation!=null){
-						string[] arr1 = collocation.materialInit.Split(new char[]{';'}, System.StringSplitOptions.RemoveEmptyEntries );
+						string[] arr1 = collocation.materialInit.Split(new char[]{';'}, System.StringSplitOptions.None );
 						for(int j = 0;j<arr.Count;j++){
 							vo = (MaterialVO) arr[j];
 							// materialInit is a ';'-separated list of ids by slot: index 0 main, 1
-							// lining, 2 mix, 3 shirt, 4 tie. Empty entries are dropped, so
-							// "12;;30" yields only two entries and every later slot shifts down by
-							// one.
-							if(int.Parse(arr1[0])==vo.id){
+							// lining, 2 mix, 3 shirt, 4 tie. An empty slot marks nothing.
+							if(arr1[0]==vo.id.ToString()){
 								vo.init = true;
 							}
 						}
@@ -142,16 +140,16 @@ public class MaterialTabButton : MonoBehaviour{
 				if(SystemGlobal.productId == ClientPredef.PRODUCT_ENTIRESUIT && SystemGlobal.collocationId > 0 && collocationId != SystemGlobal.collocationId){//全套读取配置文件
 					collocationId = SystemGlobal.collocationId;
 					ItemData collocation = _core.dataManager.getCollocation(SystemGlobal.collocationId);
-					// Unlike the main tab, this path does not check collocation for null before
-					// reading materialInit.
-					string[] arr1 = collocation.materialInit.Split(new char[]{';'}, System.StringSplitOptions.RemoveEmptyEntries );
-					for(int j = 0;j<arr.Count;j++){
-						vo = (MaterialVO) arr[j];
-						if(int.Parse(arr1[1])==vo.id){
-							vo.init = true;
+					if(collocation!=null){
+						string[] arr1 = collocation.materialInit.Split(new char[]{';'}, System.StringSplitOptions.None );
+						for(int j = 0;j<arr.Count;j++){
+							vo = (MaterialVO) arr[j];
+							if(arr1[1]==vo.id.ToString()){
+								vo.init = true;
+							}
 						}
+						_core.view.innerMaterialGrid.setItems(arr);
 					}
-					_core.view.innerMaterialGrid.setItems(arr);
 				}else{
 					//里料默认值初始化
 					if(arr.Count>0){
@@ -198,14 +196,16 @@ public class MaterialTabButton : MonoBehaviour{
 				if(SystemGlobal.productId == ClientPredef.PRODUCT_ENTIRESUIT && SystemGlobal.collocationId > 0 && collocationId != SystemGlobal.collocationId){//全套读取配置文件
 					collocationId = SystemGlobal.collocationId;
 					ItemData collocation = _core.dataManager.getCollocation(SystemGlobal.collocationId);
-					string[] arr1 = collocation.materialInit.Split(new char[]{';'}, System.StringSplitOptions.RemoveEmptyEntries );
-					for(int j = 0;j<arr.Count;j++){
-						vo = (MaterialVO) arr[j];
-						if(int.Parse(arr1[2])==vo.id){
-							vo.init = true;
+					if(collocation!=null){
+						string[] arr1 = collocation.materialInit.Split(new char[]{';'}, System.StringSplitOptions.None );
+						for(int j = 0;j<arr.Count;j++){
+							vo = (MaterialVO) arr[j];
+							if(arr1[2]==vo.id.ToString()){
+								vo.init = true;
+							}
 						}
+						_core.view.mixMaterialGrid.setItems(arr);
 					}
-					_core.view.mixMaterialGrid.setItems(arr);
 				}else{
 					//默认值初始化
 					if(arr.Count>0){
@@ -250,14 +250,16 @@ public class MaterialTabButton : MonoBehaviour{
 				if(SystemGlobal.productId == ClientPredef.PRODUCT_ENTIRESUIT && SystemGlobal.collocationId > 0 && collocationId != SystemGlobal.collocationId){//全套读取配置文件
 					collocationId = SystemGlobal.collocationId;
 					ItemData collocation = _core.dataManager.getCollocation(SystemGlobal.collocationId);
-					string[] arr1 = collocation.materialInit.Split(new char[]{';'}, System.StringSplitOptions.RemoveEmptyEntries );
-					for(int j = 0;j<arr.Count;j++){
-						vo = (MaterialVO) arr[j];
-						if(int.Parse(arr1[3])==vo.id){
-							vo.init = true;
+					if(collocation!=null){
+						string[] arr1 = collocation.materialInit.Split(new char[]{';'}, System.StringSplitOptions.None );
+						for(int j = 0;j<arr.Count;j++){
+							vo = (MaterialVO) arr[j];
+							if(arr1[3]==vo.id.ToString()){
+								vo.init = true;
+							}
 						}
+						_core.view.shirtMaterialGrid.setItems(arr);
 					}
-					_core.view.shirtMaterialGrid.setItems(arr);
 				}else{
 					//默认值初始化
 					if(arr.Count>0){
@@ -304,14 +306,16 @@ public class MaterialTabButton : MonoBehaviour{
 				if(SystemGlobal.productId == ClientPredef.PRODUCT_ENTIRESUIT && SystemGlobal.collocationId > 0 && collocationId != SystemGlobal.collocationId){//全套读取配置文件
 					collocationId = SystemGlobal.collocationId;
 					ItemData collocation = _core.dataManager.getCollocation(SystemGlobal.collocationId);
-					string[] arr1 = collocation.materialInit.Split(new char[]{';'}, System.StringSplitOptions.RemoveEmptyEntries );
-					for(int j = 0;j<arr.Count;j++){
-						vo = (MaterialVO) arr[j];
-						if(int.Parse(arr1[4])==vo.id){
-							vo.init = true;
+					if(collocation!=null){
+						string[] arr1 = collocation.materialInit.Split(new char[]{';'}, System.StringSplitOptions.None );
+						for(int j = 0;j<arr.Count;j++){
+							vo = (MaterialVO) arr[j];
+							if(arr1[4]==vo.id.ToString()){
+								vo.init = true;
+							}
 						}
+						_core.view.tieMaterialGrid.setItems(arr);
 					}
-					_core.view.tieMaterialGrid.setItems(arr);
 				}else{
 					//默认值初始化
 					if(arr.Count>0){

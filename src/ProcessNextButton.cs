@@ -297,9 +297,11 @@ public class ProcessNextButton:MonoBehaviour{
 					edition = (ItemData)edition_arr[i];
 					if (SystemGlobal.process == ClientPredef.PROCESS_VIRTUAL && edition.id == SystemGlobal.editionState) {
 						edition.selected = true;
+						break;
 					}
 					if (SystemGlobal.process == ClientPredef.PROCESS_OTHER_VIRTUAL && edition.id == SystemGlobal.otherEditionState) {
 						edition.selected = true;
+						break;
 					}
 				}
 			}else{
@@ -312,8 +314,7 @@ public class ProcessNextButton:MonoBehaviour{
 		
 		// 模块的面板展示最左侧值
 		EditionButton btnEdition = _core.view.editionButton.GetComponent<EditionButton>();
-		// In the reselect branch, edition holds the last item looped over, not necessarily the one
-		// that was matched.
+		// In the reselect branch, edition holds the matched item, or the last one when none matches.
 		if (edition != null) {
 			btnEdition.setName(edition.editionName);
 		}

@@ -950,8 +950,8 @@ public class SystemData
 				// 0 on buttons, vents and button children.
 				data.detailList [0].materialAction = 1;
 				// detailModelPath is a 3D model name and detailIcon is an icon name. The two are
-				// set separately and do not always match; for example, entry 1 has "QianBoLing" as
-				// its model and "QiangBoLing" as its icon.
+				// set separately and do not always match; for example, entry 137 has
+				// "Tiaojiekoushuangjiao" as its model and "Tiaojiekoufangjiao" as its icon.
 				data.detailList [0].detailModelPath = "PingBoLing";
 				data.detailList [0].detailIcon = "PingBoLing";
 
@@ -963,7 +963,7 @@ public class SystemData
 				data.detailList [1].mixMaterialId = 1;
 				data.detailList [1].productId = 2;
 				data.detailList [1].materialAction = 1;
-				data.detailList [1].detailModelPath = "QianBoLing";
+				data.detailList [1].detailModelPath = "QiangBoLing";
 				data.detailList [1].detailIcon = "QiangBoLing";
 
 				data.detailList [2].name = "青果领";

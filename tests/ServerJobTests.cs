@@ -27,6 +27,7 @@ public class ServerJobTests
 		Assert.Contains ("no active object LoginUI", After (o, "show LoginUI"));
 		Assert.Contains ("VirtualUI scale=(1.0", After (o, "show VirtualUI"));
 		Assert.Equal ("7", File.ReadAllLines (Path.Combine (dir, "userData.dat"))[0]);
+		Assert.DoesNotContain ("123456", File.ReadAllText (Path.Combine (dir, "userData.dat")));
 	}
 
 	[Fact]
