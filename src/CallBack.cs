@@ -34,7 +34,7 @@ public class CallBack : MonoBehaviour
 		{
 			XmlDocument xmlDoc = new XmlDocument();
 			xmlDoc.XmlResolver = null;
-			xmlDoc.LoadXml(date.text as string);
+			xmlDoc.LoadXml(date.text);
 			
 			XmlNodeList nodeList = xmlDoc.SelectSingleNode("list").ChildNodes;
 			

@@ -320,7 +320,6 @@ public class DataManager
 	
 	public ItemData getCollocation(int id)
 	{
-		ItemData colloc = null;
 		for(int i=0; i<_core.systemData.data.collocation.Length; i++)
 		{
 			ItemData item = _core.systemData.data.collocation[i];
@@ -329,7 +328,7 @@ public class DataManager
 				return item;
 			}
 		}
-		return colloc;
+		return null;
 	}
 	
 	public ArrayList getCollocations(int id)
@@ -517,7 +516,6 @@ public class DataManager
 	
 	public ItemData getMainModelByEdition(int id)
 	{
-		ItemData model = null;
 		for(int i=0; i<_core.systemData.data.mainModelList.Length; i++)
 		{
 			ItemData item = _core.systemData.data.mainModelList[i];
@@ -526,7 +524,7 @@ public class DataManager
 				return item;
 			}
 		}
-		return model;
+		return null;
 	}
 	
 	public string getFileName(string filePath)
@@ -551,7 +549,6 @@ public class DataManager
 	
 	public ItemData getMaterialContentById(int id, int type)
 	{
-		ItemData item = null;
 		for(int i=0; i<_core.systemData.data.materialContents.Length; i++)
 		{
 			ItemData c_item = _core.systemData.data.materialContents[i];
@@ -560,7 +557,7 @@ public class DataManager
 				return c_item;
 			}
 		}
-		return item;
+		return null;
 	}
 	
 	public ArrayList getModelChildren(string group)
@@ -570,8 +567,7 @@ public class DataManager
 		foreach(string gs in groups)
 		{
 			var _info = gs.Split(new char[] { '=' }, StringSplitOptions.RemoveEmptyEntries);
-			var partId = _info[1].ToString();
-			ItemData _part = getDetailById(int.Parse(partId));
+			ItemData _part = getDetailById(int.Parse(_info[1]));
 			children.Add(_part);
 		}
 		return children;
@@ -598,7 +594,6 @@ public class DataManager
 	
 	public ItemData getPartsItemByName(int editionId, string name)
 	{
-		ItemData part = null;
 		for(int i=0; i<_core.systemData.data.partsList.Length; i++)
 		{
 			ItemData c_item = _core.systemData.data.partsList[i];
@@ -607,7 +602,7 @@ public class DataManager
 				return c_item;
 			}
 		}
-		return part;
+		return null;
 	}
 	
 	public ItemData getMaterialContentByProp(int prop, int id)

@@ -124,7 +124,7 @@ public class DetailModelGrid : MonoBehaviour {
 					if(curDetail.transform.localScale.x>=1)
 					{
 						//获取纹理
-						texture=curDetail.renderer.material.mainTexture as Texture;;
+						texture=curDetail.renderer.material.mainTexture;
 						// Returns the first match; null when no detail of this part is shown.
 						break;
 					}
@@ -261,7 +261,6 @@ public class DetailModelGrid : MonoBehaviour {
 			// Found once for each list entry; without a "ModelsObject" in the scene no model is
 			// built.
 			modelsObject=GameObject.Find("ModelsObject");
-			GameObject innerModels=GameObject.Find("InnerModels");
 			if(itemData.id==id){
 				//用于查找细节模块对象所在服务器的名称
 				detailModelPath=itemData.detailModelPath;

@@ -124,8 +124,6 @@ public class EditionIconItem : MonoBehaviour {
         ItemData modelItem = _core.dataManager.getMainModelByEdition(data.id);
 
         if (modelItem != null) {
-            ArrayList tabs = _core.dataManager.getMaterialsTabs();
-
             ArrayList partsList = _core.dataManager.getParts(data.id);
             int sum = 0;
             if ( !SystemGlobal.isModelLoad ) {
@@ -256,7 +254,6 @@ public class EditionIconItem : MonoBehaviour {
                     SystemGlobal.materialLoading = true;
                     //获取mainModel
                     ItemData modelItem = _core.dataManager.getMainModelByEdition(data.id);
-                    Material material = (Material)Resources.Load("Materials/Material206");
                     GameObject body = null;
                     Texture texture = null;
                     //color
@@ -340,13 +337,11 @@ public class EditionIconItem : MonoBehaviour {
                         }
                         //选择产品的类型（详情集合）
                         int sum = 0;
-                        ArrayList typeDetail = new ArrayList();
                             // The && conditions bind first: each detail must match the edition
                             // state of whichever process is active.
                             while ( sum < _core.systemData.data.detailList .Length  ) {
                                 ItemData detailItem = _core.systemData.data.detailList [sum];
                                 GameObject mo = GameObject.Find ("ModelsObject");
-                                GameObject innermo = GameObject.Find ("InnerModels");
 								if (SystemGlobal.process == ClientPredef.PROCESS_VIRTUAL && detailItem.editionId == SystemGlobal.editionState || SystemGlobal.process == ClientPredef.PROCESS_OTHER_VIRTUAL && detailItem.editionId == SystemGlobal.otherEditionState) {
 									fileName = detailItem.detailModelPath;
 									if (fileName != null) {

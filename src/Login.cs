@@ -28,8 +28,7 @@ public class Login: MonoBehaviour {
 		message.enabled = false;
 		string filePath = Application.persistentDataPath + "/userData.dat";
 		if(File.Exists(filePath)){
-			string[] data = new string[1];
-			data = File.ReadAllLines(filePath);
+			string[] data = File.ReadAllLines(filePath);
 			string mac = getPhysicalAddress();
 				if(data[0] != "0"){
 					if(data[0] == "-3"){
@@ -55,10 +54,8 @@ public class Login: MonoBehaviour {
 	}
 
 	public string getPhysicalAddress(){
-		string mac = "0";
 		Debug.Log("Id = " + SystemInfo.deviceUniqueIdentifier );
-		mac = SystemInfo.deviceUniqueIdentifier;
-		return mac;
+		return SystemInfo.deviceUniqueIdentifier;
 	}
 
 	public void loginSuccess(){

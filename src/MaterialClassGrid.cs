@@ -43,7 +43,7 @@ public class MaterialClassGrid : MonoBehaviour {
 		i = 0;
 		for (; i < list.Length; i++) {
 			
-			ItemData data = (ItemData)list[i];
+			ItemData data = list[i];
 			if(data != null){
 				GameObject item = (GameObject)GameObject.Instantiate(Resources.Load("prefab/MaterialClassItemPfb"));
 				item.name = "materialClassItem" + i.ToString();

@@ -130,7 +130,7 @@ public class MaterialItem : MonoBehaviour {
 			if(data.type==ClientPredef.MATERIAL_TIE){
 				_core.view.tieMaterialGrid.restMaterialSelect();
 				UILabel label = _core.view.descLabel1.GetComponent<UILabel>();
-				label.text = "编号: " + data.number;;
+				label.text = "编号: " + data.number;
 				SystemGlobal.tieMaterialVo = data;
 			}
 			// Fetched again here because doSelect can run from setData before Start has cached the
@@ -169,8 +169,7 @@ public class MaterialItem : MonoBehaviour {
 	}
 
 	public void picLoad(){
-		MaterialVO vo = data;
-		string name = _core.dataManager.getFileName (vo.material);
+		string name = _core.dataManager.getFileName (data.material);
 		if (name != null) {
 			if(data.id<0){
 				pic = (Texture)Resources.Load("image/"+ name + "_p");

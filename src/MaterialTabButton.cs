@@ -22,12 +22,12 @@ public class MaterialTabButton : MonoBehaviour{
 	void Start () {
 		// Index 1 is taken as the highlight sprite; this relies on the child order and needs at
 		// least two UISprite children, with index 0 being this object's own sprite if it has one.
-		sp1 = (UISprite)this.GetComponentsInChildren<UISprite>()[1];
+		sp1 = this.GetComponentsInChildren<UISprite>()[1];
 		sp1.enabled = false;
 	}
 	
 	public void rest(){
-		sp1 = (UISprite)this.GetComponentsInChildren<UISprite>()[1];
+		sp1 = this.GetComponentsInChildren<UISprite>()[1];
 		selected = false;
 		sp1.enabled = false;
 	}
@@ -341,7 +341,7 @@ public class MaterialTabButton : MonoBehaviour{
 			// OnClick hid.
 			if(tabButtonId == 8){
 				_core.materialTabManager.hideMaterial();
-				 ModellTabButton mButton = _core.view.editionTabButton.GetComponent<ModellTabButton>() as ModellTabButton;
+				 ModellTabButton mButton = _core.view.editionTabButton.GetComponent<ModellTabButton>();
 				 mButton.OnClick();
 				 mButton.sp1.enabled = false;
 				_core.view.partsTabBarBack.SetActive(true);

@@ -172,19 +172,19 @@ public class PartsModelItem : MonoBehaviour {
 		// Style ids come in three groups of five, from 1 to 15. Each group maps the same five
 		// icons, so id n and n + 5 share an icon.
 		if(data.id==2 || data.id==7 || data.id==12){
-			path = ("collocation/xd");
+			path = "collocation/xd";
 		}
 		if(data.id==1 || data.id==6 || data.id==11){
-			path = ("collocation/lx");
+			path = "collocation/lx";
 		}
 		if(data.id==3 || data.id==8 || data.id==13){
-			path = ("collocation/kd");
+			path = "collocation/kd";
 		}
 		if(data.id==4 || data.id==9 || data.id==14){
-			path = ("collocation/xk");
+			path = "collocation/xk";
 		}
 		if(data.id==5 || data.id==10 || data.id==15){
-			path = ("collocation/ks");
+			path = "collocation/ks";
 		}
 		Texture tex = null;
 		if(path!=null){

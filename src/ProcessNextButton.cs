@@ -89,8 +89,7 @@ public class ProcessNextButton:MonoBehaviour{
 						// RemoveEmptyEntries drops empty fields. An empty detailInit leaves the
 						// array with no elements, and detailInit[0] then fails.
 						string[] detailInit = collocationItemData.detailInit.Split(new char[]{';'}, System.StringSplitOptions.RemoveEmptyEntries);
-	           			ArrayList arr;
-		            	arr = _core.dataManager.getEditions(ClientPredef.PRODUCT_SUIT);
+	           			ArrayList arr = _core.dataManager.getEditions(ClientPredef.PRODUCT_SUIT);
 						for (int j = 0 ; j < arr.Count; j++) {
 							ItemData edition_j = (ItemData)arr[j];
 							if (edition_j.id == int.Parse(detailInit[0])) {
@@ -351,9 +350,8 @@ public class ProcessNextButton:MonoBehaviour{
 			Debug.Log(item.name);
 			ArrayList detailArr = _core.dataManager.getDetail(item.id);
 			for (int i=0; i<detailArr.Count; i++) {
-				ItemData itemDetail = ((ItemData)detailArr[i]);
-   	        	GameObject goPart; // 当前部件
-   	        	goPart = GameObject.Find("Detail_" + itemDetail.id);
+				ItemData itemDetail = (ItemData)detailArr[i];
+   	        	GameObject goPart = GameObject.Find("Detail_" + itemDetail.id); // 当前部件
 				if (goPart != null) {
 					// The shown detail is the one at full scale. Hidden alternatives are kept at a
 					// different scale, so an exact 1,1,1 comparison picks the option the shopper
@@ -379,9 +377,8 @@ public class ProcessNextButton:MonoBehaviour{
 		if (item != null) {
 			ArrayList detailArr = _core.dataManager.getDetail(item.id);
 			for (int i=0; i<detailArr.Count; i++) {
-				ItemData itemDetail = ((ItemData)detailArr[i]);
-   	        	GameObject goPart; // 当前部件
-   	        	goPart = GameObject.Find("Detail_" + itemDetail.id);
+				ItemData itemDetail = (ItemData)detailArr[i];
+   	        	GameObject goPart = GameObject.Find("Detail_" + itemDetail.id); // 当前部件
 				if (goPart != null) {
 					if (goPart.transform.localScale.x == 1){
 						if (goPart.transform.localScale.y == 1){
@@ -487,9 +484,7 @@ public class ProcessNextButton:MonoBehaviour{
 			vents = itemDetail.name.ToString();
 		}
 		
-		MaterialVO material = null;
-
-		material = getMainMaterial();//获取主料
+		MaterialVO material = getMainMaterial();//获取主料
 		if (material != null) {
 			mMaterialId = material.number;
 			ItemData content = _core.dataManager.getMaterialContentByProp(ClientPredef.MATERIAL_ELEMENT, material.element);
@@ -603,8 +598,7 @@ public class ProcessNextButton:MonoBehaviour{
 		_core.view.mainBody.SetActive(false);
 		
 		// 上装材料参数
-		MaterialVO material = null;
-		material = getMainMaterial();
+		MaterialVO material = getMainMaterial();
 		if (material != null) {
 			mMaterialId = material.number;
 			ItemData content = _core.dataManager.getMaterialContentByProp(ClientPredef.MATERIAL_ELEMENT, material.element);
@@ -729,8 +723,7 @@ public class ProcessNextButton:MonoBehaviour{
 		}
 		
 		// 主料
-		MaterialVO material = null;
-		material = getMainMaterial();
+		MaterialVO material = getMainMaterial();
 		if (material != null) {
 			mMaterialId = material.number;
 			ItemData content = _core.dataManager.getMaterialContentByProp(ClientPredef.MATERIAL_ELEMENT, material.element);
@@ -819,8 +812,7 @@ public class ProcessNextButton:MonoBehaviour{
 			sleevestyle = "内折边";
 		}
 		
-		MaterialVO material = null;
-		material = getMainMaterial();
+		MaterialVO material = getMainMaterial();
 		if (material != null) {
 			mMaterialId = material.number;
 			ItemData content = _core.dataManager.getMaterialContentByProp(ClientPredef.MATERIAL_ELEMENT, material.element);
@@ -891,8 +883,7 @@ public class ProcessNextButton:MonoBehaviour{
 			bottompockets = itemDetail.name.ToString();
 		}
 
-		MaterialVO material = null;
-		material = getMainMaterial();
+		MaterialVO material = getMainMaterial();
 		if (material != null) {
 			mMaterialId = material.number;
 			ItemData content = _core.dataManager.getMaterialContentByProp(ClientPredef.MATERIAL_ELEMENT, material.element);
@@ -992,8 +983,7 @@ public class ProcessNextButton:MonoBehaviour{
 			buttonholes = itemDetail.name.ToString();
 		}
 
-		MaterialVO material = null;
-		material = getMainMaterial();
+		MaterialVO material = getMainMaterial();
 		if (material != null) {
 			mMaterialId = material.number;
 			ItemData content = _core.dataManager.getMaterialContentByProp(ClientPredef.MATERIAL_ELEMENT, material.element);

@@ -24,7 +24,6 @@ public class UnityApp : MonoBehaviour {
 	
 	void Start () {
 		Screen.SetResolution(1080,1920,true);
-		Core _core=Core.getInstance();
 		_core.view.loading.SetActive(false);
 	}
 	
