@@ -26,15 +26,15 @@ public class CallBack : MonoBehaviour
 
 	public IEnumerator configData () 
 	{
-		WWW date = new WWW("file://" + Application.dataPath + "/Resources/xml/config.xml");
+		WWW www = new WWW("file://" + Application.dataPath + "/Resources/xml/config.xml");
 		
-		yield return date;
+		yield return www;
 		
-		if ( date.error == null && date.isDone && date.text != null) 
+		if ( www.error == null && www.isDone && www.text != null) 
 		{
 			XmlDocument xmlDoc = new XmlDocument();
 			xmlDoc.XmlResolver = null;
-			xmlDoc.LoadXml(date.text);
+			xmlDoc.LoadXml(www.text);
 			
 			XmlNodeList nodeList = xmlDoc.SelectSingleNode("list").ChildNodes;
 			

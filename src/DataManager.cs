@@ -535,10 +535,10 @@ public class DataManager
 			var names = filePath.Split(new char[] { '/' }, StringSplitOptions.RemoveEmptyEntries);
 			if(names.Length>0)
 			{
-				var namesB = names[names.Length-1].Split(new char[] { '.' }, StringSplitOptions.RemoveEmptyEntries);
-				if(namesB.Length>0)
+				var nameParts = names[names.Length-1].Split(new char[] { '.' }, StringSplitOptions.RemoveEmptyEntries);
+				if(nameParts.Length>0)
 				{
-			 		fileName = namesB[0];
+			 		fileName = nameParts[0];
 				}
 			}
 		}
@@ -582,10 +582,10 @@ public class DataManager
 			var names = filePath.Split(new char[] { '/' }, StringSplitOptions.RemoveEmptyEntries);
 			if(names.Length>0)
 			{
-				var namesB = names[names.Length-1].Split(new char[] { '.' }, StringSplitOptions.RemoveEmptyEntries);
-				if(namesB.Length>0)
+				var nameParts = names[names.Length-1].Split(new char[] { '.' }, StringSplitOptions.RemoveEmptyEntries);
+				if(nameParts.Length>0)
 				{
-					fileName = Application.persistentDataPath +"/"+namesB[0]+suffix;
+					fileName = Application.persistentDataPath +"/"+nameParts[0]+suffix;
 				}
 			}
 		}

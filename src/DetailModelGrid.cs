@@ -276,9 +276,9 @@ public class DetailModelGrid : MonoBehaviour {
 						//将当前细节模块对象进行拖拽性处理
 						model.AddComponent("MeshCollider");
 						// type 1 makes dragging this model rotate the main body.
-						DragRotate curDrage=(DragRotate)model.AddComponent("DragRotate");
-						curDrage.type=1;
-						curDrage.data=itemData;
+						DragRotate curDrag=(DragRotate)model.AddComponent("DragRotate");
+						curDrag.type=1;
+						curDrag.data=itemData;
 						// Layer 10 is set on the detail meshes and on each group child.
 						model.layer=10;
 						//修改对象中发光颜色
@@ -297,9 +297,9 @@ public class DetailModelGrid : MonoBehaviour {
 								// it by id.
 								curChild.name="Detail_FBX_"+childrenItemData.id;
 								curChild.AddComponent("MeshCollider");
-								DragRotate childrenDrage=(DragRotate)curChild.AddComponent("DragRotate");
-								childrenDrage.type=1;
-								childrenDrage.data=childrenItemData;
+								DragRotate childrenDrag=(DragRotate)curChild.AddComponent("DragRotate");
+								childrenDrag.type=1;
+								childrenDrag.data=childrenItemData;
 								col=curChild.gameObject.renderer.material.color;
 								col.a=SystemGlobal.color_a;
 								// Listed ids get black RGB; every other child takes the global

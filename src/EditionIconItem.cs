@@ -107,8 +107,8 @@ public class EditionIconItem : MonoBehaviour {
         // This is a linear scan. Every element must be a boxed int or the cast throws, and an
         // empty list returns false.
         for ( int m = 0 ; m < typeDetail .Count ; m ++ ) {
-            int sum = (int)typeDetail[m];
-            if ( sum == id ) {
+            int detailId = (int)typeDetail[m];
+            if ( detailId == id ) {
                 return true;
             }
         }
@@ -125,26 +125,26 @@ public class EditionIconItem : MonoBehaviour {
 
         if (modelItem != null) {
             ArrayList partsList = _core.dataManager.getParts(data.id);
-            int sum = 0;
+            int i = 0;
             if ( !SystemGlobal.isModelLoad ) {
-                while (sum < partsList.Count) {
-                    ItemData parts = (ItemData)partsList[sum];
+                while (i < partsList.Count) {
+                    ItemData parts = (ItemData)partsList[i];
                     parts.init = true;
-                    sum++;
+                    i++;
                 }
             }
             _core.view.partsModelGrid.setItems(partsList);
             yield return new WaitForEndOfFrame();
 
             partsList = _core.dataManager.getParts(data.id);
-            sum = 0;
+            i = 0;
             if (!SystemGlobal.isModelLoad) {
-                while (sum < partsList.Count) {
-                    ItemData parts = (ItemData)partsList[sum];
-                    if (sum == 0 ) {
+                while (i < partsList.Count) {
+                    ItemData parts = (ItemData)partsList[i];
+                    if (i == 0 ) {
                         parts.init = true;
                     }
-                    sum++;
+                    i++;
                 }
             }
             _core.view.partsModelGrid.setItems(partsList);
@@ -160,8 +160,8 @@ public class EditionIconItem : MonoBehaviour {
         // Resources. Later selections rebuild the material tabs instead.
         if (SystemGlobal.firstLogin) {
             SystemGlobal.firstLogin = false;
-            TextAsset test = (TextAsset)Resources.Load("dat/zensadexData");
-            _core.callBack.onDataUpdate(test.text, false);
+            TextAsset catalogue = (TextAsset)Resources.Load("dat/zensadexData");
+            _core.callBack.onDataUpdate(catalogue.text, false);
         } else {
             _core.materialTabManager.restTabs();
             _core.materialTabManager.setTabAction(SystemGlobal.productId);
@@ -185,9 +185,9 @@ public class EditionIconItem : MonoBehaviour {
         _core.materialTabManager.setTabAction(SystemGlobal.productId);
 
         // After the tabs are reset, the main material tab is marked selected and highlighted.
-        GameObject src = GameObject.Find("MainMaterialTabButton");
-        src.GetComponent<MaterialTabButton>().selected = true;
-        src.GetComponent<MaterialTabButton>().sp1.enabled = true;
+        GameObject mainTab = GameObject.Find("MainMaterialTabButton");
+        mainTab.GetComponent<MaterialTabButton>().selected = true;
+        mainTab.GetComponent<MaterialTabButton>().sp1.enabled = true;
     }
     /**
      * 加载NG bundles model fbx
@@ -196,19 +196,19 @@ public class EditionIconItem : MonoBehaviour {
         // The bundle is read from Application.dataPath/Resources/download/<name>.unity3d. An id
         // from 1 to 4 picks the field that receives the main asset; any other id stores nothing.
         // Unload(false) frees the bundle but keeps the asset that was loaded from it.
-        WWW date = new WWW("file://" + Application.dataPath + "/Resources/download/" + name + ".unity3d");
-        yield return date;
-        if ( date .error == null && date .isDone && date .assetBundle != null ) {
+        WWW www = new WWW("file://" + Application.dataPath + "/Resources/download/" + name + ".unity3d");
+        yield return www;
+        if ( www .error == null && www .isDone && www .assetBundle != null ) {
             if ( id == 1 ) {
-                fbx = (GameObject)date.assetBundle.mainAsset;
+                fbx = (GameObject)www.assetBundle.mainAsset;
             }else if ( id == 2 ) {
-                detailFbx = (GameObject)date.assetBundle.mainAsset;
+                detailFbx = (GameObject)www.assetBundle.mainAsset;
             }else if ( id == 3 ) {
-                innerMainfbx = (GameObject)date.assetBundle.mainAsset;
+                innerMainfbx = (GameObject)www.assetBundle.mainAsset;
             }else if ( id == 4 ) {
-                innerFbx = (GameObject)date.assetBundle.mainAsset;
+                innerFbx = (GameObject)www.assetBundle.mainAsset;
             }
-            date.assetBundle .Unload(false);
+            www.assetBundle .Unload(false);
         }
     }
 
@@ -276,7 +276,7 @@ public class EditionIconItem : MonoBehaviour {
                         string fileName = modelItem.modelPath;
                         GameObject modelFbx = null;
                         GameObject mainModel = null;
-                        Color Alpha;
+                        Color color;
                         //Create MainModel
                         if (fileName != null) {
                             // The resource path is fbx/<modelPath>_m<id>, for example modelPath
@@ -294,12 +294,12 @@ public class EditionIconItem : MonoBehaviour {
                                     // All four channels are overwritten, so the global colour
                                     // replaces the material's colour completely. The texture is
                                     // only non-null in the other-virtual process.
-                                    Alpha = modelFbx.renderer.material.color;
-                                    Alpha.a = SystemGlobal.color_a;
-                                    Alpha.b = SystemGlobal.color_b;
-                                    Alpha.g = SystemGlobal.color_g;
-                                    Alpha.r = SystemGlobal.color_r;
-                                    modelFbx.renderer.material.SetColor("_Color", Alpha);
+                                    color = modelFbx.renderer.material.color;
+                                    color.a = SystemGlobal.color_a;
+                                    color.b = SystemGlobal.color_b;
+                                    color.g = SystemGlobal.color_g;
+                                    color.r = SystemGlobal.color_r;
+                                    modelFbx.renderer.material.SetColor("_Color", color);
                                     modelFbx.renderer.material.mainTexture = texture;
                                 }
                                 //MeshRenderer
@@ -309,12 +309,12 @@ public class EditionIconItem : MonoBehaviour {
                                     foreach (Transform child in modelFbx.transform) {
                                         child.gameObject.AddComponent<MeshCollider>();
                                         child.gameObject.AddComponent<DragRotate>().type = 1;
-                                        Alpha = child.gameObject.renderer.material.color;
-                                        Alpha.a = SystemGlobal.color_a;
-                                        Alpha.b = SystemGlobal.color_b;
-                                        Alpha.g = SystemGlobal.color_g;
-                                        Alpha.r = SystemGlobal.color_r;
-                                        child.gameObject.renderer.material.SetColor("_Color", Alpha);
+                                        color = child.gameObject.renderer.material.color;
+                                        color.a = SystemGlobal.color_a;
+                                        color.b = SystemGlobal.color_b;
+                                        color.g = SystemGlobal.color_g;
+                                        color.r = SystemGlobal.color_r;
+                                        child.gameObject.renderer.material.SetColor("_Color", color);
                                         child.gameObject.layer = 10;
                                     }
 
@@ -336,12 +336,12 @@ public class EditionIconItem : MonoBehaviour {
                             }
                         }
                         //选择产品的类型（详情集合）
-                        int sum = 0;
+                        int i = 0;
                             // The && conditions bind first: each detail must match the edition
                             // state of whichever process is active.
-                            while ( sum < _core.systemData.data.detailList .Length  ) {
-                                ItemData detailItem = _core.systemData.data.detailList [sum];
-                                GameObject mo = GameObject.Find ("ModelsObject");
+                            while ( i < _core.systemData.data.detailList .Length  ) {
+                                ItemData detailItem = _core.systemData.data.detailList [i];
+                                GameObject modelsObject = GameObject.Find ("ModelsObject");
 								if (SystemGlobal.process == ClientPredef.PROCESS_VIRTUAL && detailItem.editionId == SystemGlobal.editionState || SystemGlobal.process == ClientPredef.PROCESS_OTHER_VIRTUAL && detailItem.editionId == SystemGlobal.otherEditionState) {
 									fileName = detailItem.detailModelPath;
 									if (fileName != null) {
@@ -353,7 +353,7 @@ public class EditionIconItem : MonoBehaviour {
 										yield return new WaitForEndOfFrame ();
 										// A detail is only created when ModelsObject exists, even
 										// though it is parented under body.
-										if (mo && detailFbx) {
+										if (modelsObject && detailFbx) {
 											modelFbx = (GameObject)Instantiate (detailFbx);
 											modelFbx.AddComponent<MeshCollider> ();
 											modelFbx.AddComponent<DragRotate> ().type = 1;
@@ -361,9 +361,9 @@ public class EditionIconItem : MonoBehaviour {
 											modelFbx.layer = 10;
 											if (detailItem.group != null) {
 												ArrayList arr = _core.dataManager.getModelChildren (detailItem.group);
-												int len = 0;
-												while (len < arr.Count) {
-													ItemData item = (ItemData)arr [len];
+												int j = 0;
+												while (j < arr.Count) {
+													ItemData item = (ItemData)arr [j];
 													// Each group child's detailModelPath must name an
 													// object in the scene, or Find returns null.
 													// Renaming it means a later Find for the same name
@@ -373,43 +373,43 @@ public class EditionIconItem : MonoBehaviour {
 													group.AddComponent<MeshCollider> ();
 													group.AddComponent<DragRotate> ().type = 1;
 													group.GetComponent<DragRotate> ().data = item;
-													Alpha = group.gameObject.renderer.material.color;
-													Alpha.a = SystemGlobal.color_a;
+													color = group.gameObject.renderer.material.color;
+													color.a = SystemGlobal.color_a;
 													// Ids in this list get rgb 0 with the global alpha
 													// and keep their own texture. All other ids get the
 													// global colour and the shared texture.
 													if (item.id == 351 || item.id == 353 || item.id == 355 || item.id == 357 || item.id == 359 || item.id == 361 || item.id == 363 || item.id == 366 || item.id == 368 || item.id == 370 || item.id == 372 || item.id == 374 || item.id == 376 || item.id == 378 || item.id == 380 || item.id == 382 || item.id == 384 || item.id == 386 || item.id == 388 || item.id == 390 || item.id == 392 || item.id == 394 || item.id == 396 || item.id == 398 || item.id == 423 || item.id == 425 || item.id == 427 || item.id == 430 || item.id == 441 || item.id == 449 || item.id == 451 || item.id == 453 || item.id == 456 || item.id == 467 || item.id == 475 || item.id == 477 || item.id == 488 || item.id == 524 || item.id == 541 || item.id == 543 || item.id == 526 || item.id == 101 || item.id == 117 || item.id == 133) {
-														Alpha.b = 0;
-														Alpha.g = 0;
-														Alpha.r = 0;
+														color.b = 0;
+														color.g = 0;
+														color.r = 0;
 													} else {
-														Alpha.b = SystemGlobal.color_b;
-														Alpha.g = SystemGlobal.color_g;
-														Alpha.r = SystemGlobal.color_r;
+														color.b = SystemGlobal.color_b;
+														color.g = SystemGlobal.color_g;
+														color.r = SystemGlobal.color_r;
 														group.renderer.material.mainTexture = texture;
 													}
-													group.renderer.material.SetColor ("_Color", Alpha);
+													group.renderer.material.SetColor ("_Color", color);
 													group.layer = 10;
-													len++;
+													j++;
 												}
 											} else {
 												// Only an ungrouped detail is renamed. In the
 												// grouped case the instance keeps the name
 												// Instantiate gave it.
 												modelFbx.name = "Detail_FBX_" + detailItem.id;
-												Alpha = modelFbx.renderer.material.color;
-												Alpha.a = SystemGlobal.color_a;
+												color = modelFbx.renderer.material.color;
+												color.a = SystemGlobal.color_a;
 												if (detailItem.id == 11 || detailItem.id == 12 || detailItem.id == 13 || detailItem.id == 14 || detailItem.id == 15 || detailItem.id == 101 || detailItem.id == 29 || detailItem.id == 30 || detailItem.id == 31 || detailItem.id == 32 || detailItem.id == 33 || detailItem.id == 117 || detailItem.id == 47 || detailItem.id == 48 || detailItem.id == 49 || detailItem.id == 50 || detailItem.id == 51 || detailItem.id == 133 || detailItem.id == 65 || detailItem.id == 66 || detailItem.id == 67 || detailItem.id == 68 || detailItem.id == 69 || detailItem.id == 149 || detailItem.id == 81 || detailItem.id == 82 || detailItem.id == 83 || detailItem.id == 84 || detailItem.id == 85 || detailItem.id == 161 || detailItem.id == 529) {
-													Alpha.b = 0;
-													Alpha.g = 0;
-													Alpha.r = 0;
+													color.b = 0;
+													color.g = 0;
+													color.r = 0;
 												} else {
-													Alpha.b = SystemGlobal.color_b;
-													Alpha.g = SystemGlobal.color_g;
-													Alpha.r = SystemGlobal.color_r;
+													color.b = SystemGlobal.color_b;
+													color.g = SystemGlobal.color_g;
+													color.r = SystemGlobal.color_r;
 													modelFbx.renderer.material.mainTexture = texture;
 												}
-												modelFbx.renderer.material.SetColor ("_Color", Alpha);
+												modelFbx.renderer.material.SetColor ("_Color", color);
 											}
 											GameObject detail = new GameObject ();
 											detail.name = "Detail_" + detailItem.id;
@@ -424,7 +424,7 @@ public class EditionIconItem : MonoBehaviour {
 										}
 									}
 								}
-								sum++;
+								i++;
 							}
 
                         SystemGlobal.materialLoading = false;
@@ -445,14 +445,13 @@ public class EditionIconItem : MonoBehaviour {
 	/**
 	 * 设置3D给定的时间才允许选择Model
 	 */ 
-	private IEnumerator Times(float sum) {
-		float _sum = sum;
-		while ( _sum >= 0f ) {
-			if (_sum <= 0f) {
+	private IEnumerator Times(float seconds) {
+		while ( seconds >= 0f ) {
+			if (seconds <= 0f) {
 				SystemGlobal.loading = false;
 			}
 			yield return  new WaitForSeconds(1.0f);//等待1.0秒
-			_sum--;
+			seconds--;
 		}
 	}
 
@@ -476,15 +475,15 @@ public class EditionIconItem : MonoBehaviour {
      * 加载NG bundles Icon
      */
     private IEnumerator loadIcon(string name, int type) {
-        WWW date;
+        WWW www;
         if (type == 1) {
-            date = new WWW("file://" + Application.dataPath + "/Resources/download/" + name + ".jpg");
+            www = new WWW("file://" + Application.dataPath + "/Resources/download/" + name + ".jpg");
         } else {
-            date = new WWW("file://" + Application.dataPath + "/Resources/download/" + name + ".jpg");
+            www = new WWW("file://" + Application.dataPath + "/Resources/download/" + name + ".jpg");
         }
-        yield return date;
-        if (date.error == null && date.isDone) {
-            icon = date.texture;
+        yield return www;
+        if (www.error == null && www.isDone) {
+            icon = www.texture;
         }
         // This runs whether or not the download succeeded.
         Resources.UnloadUnusedAssets();

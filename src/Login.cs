@@ -104,27 +104,27 @@ public class Login: MonoBehaviour {
 	}
 	public void editionSelect(System.Collections.ArrayList edition_arr,bool flag = true){
 		
-		ItemData EditionItem = null;
+		ItemData edition = null;
 		if(edition_arr.Count > 0 && flag) {
 			if((SystemGlobal.process == ClientPredef.PROCESS_VIRTUAL && SystemGlobal.editionState > 0) || 
 			    (SystemGlobal.process == ClientPredef.PROCESS_OTHER_VIRTUAL && SystemGlobal.otherEditionState > 0)){
 				for(int i = 0 ; i < edition_arr.Count ; i++)
 				{
-					EditionItem = (ItemData)edition_arr[i]; 
-					if(SystemGlobal.process == ClientPredef.PROCESS_VIRTUAL && EditionItem.id == SystemGlobal.editionState)
+					edition = (ItemData)edition_arr[i]; 
+					if(SystemGlobal.process == ClientPredef.PROCESS_VIRTUAL && edition.id == SystemGlobal.editionState)
 					{
-						EditionItem.selected = true;
+						edition.selected = true;
 						break;
 					}
-					if(SystemGlobal.process == ClientPredef.PROCESS_OTHER_VIRTUAL && EditionItem.id == SystemGlobal.otherEditionState)
+					if(SystemGlobal.process == ClientPredef.PROCESS_OTHER_VIRTUAL && edition.id == SystemGlobal.otherEditionState)
 					{
-						EditionItem.selected = true;
+						edition.selected = true;
 						break;
 					}
 				}
 			}else{
-				EditionItem = (ItemData)edition_arr[0];
-				EditionItem.selected = true;
+				edition = (ItemData)edition_arr[0];
+				edition.selected = true;
 			}
 		}
 		
@@ -134,8 +134,8 @@ public class Login: MonoBehaviour {
 		EditionButton edition_button = _core.view.editionButton.GetComponent<EditionButton>();
 		
 		//显示当前版本
-		if(EditionItem != null){
-			edition_button.setName(EditionItem.editionName);
+		if(edition != null){
+			edition_button.setName(edition.editionName);
 		}
 
 

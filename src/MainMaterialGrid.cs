@@ -64,8 +64,8 @@ public class MainMaterialGrid: MonoBehaviour {
 			}
 		}
 		//scroll to top
-		UIScrollBar mms = _core.view.mainMaterialScroll.GetComponent<UIScrollBar>();
-		mms.scrollValue = 0.0f;
+		UIScrollBar scrollBar = _core.view.mainMaterialScroll.GetComponent<UIScrollBar>();
+		scrollBar.scrollValue = 0.0f;
 		updateFlag = true;
 	}
 }

@@ -37,8 +37,8 @@ public class MaterialClassGrid : MonoBehaviour {
 
 		items = null;
 		//scroll to top
-		UIScrollBar mcs = _core.view.materialClassScroll.GetComponent<UIScrollBar>();
-		mcs.scrollValue = 0.0f;
+		UIScrollBar scrollBar = _core.view.materialClassScroll.GetComponent<UIScrollBar>();
+		scrollBar.scrollValue = 0.0f;
 		
 		i = 0;
 		for (; i < list.Length; i++) {

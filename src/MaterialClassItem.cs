@@ -41,13 +41,13 @@ public class MaterialClassItem : MonoBehaviour {
      * 设置MaterialClassItem
      * */
     public void setData(ItemData _data) {
-        UILabel icon = this.GetComponentInChildren<UILabel>();
+        UILabel label = this.GetComponentInChildren<UILabel>();
         // A null name leaves the label text unchanged.
         if ( _data .name !=  null  ) {
             if ( _data .name .Length == 2 ) {
-                icon.text = _data .name ;
+                label.text = _data .name ;
             }else {
-                icon.text = _data .name;
+                label.text = _data .name;
             }
         }
         data = _data;

@@ -160,10 +160,10 @@ public class MaterialItem : MonoBehaviour {
 	}
 
 	IEnumerator loadIcon(string name){
-		WWW date = new WWW("file://" + Application.persistentDataPath + "/" + name + ".jpg");
-		yield return date;
-		if(date.error == null && date.isDone){
-			icon = date.texture;
+		WWW www = new WWW("file://" + Application.persistentDataPath + "/" + name + ".jpg");
+		yield return www;
+		if(www.error == null && www.isDone){
+			icon = www.texture;
 		}
 		Resources.UnloadUnusedAssets();
 	}
@@ -183,10 +183,10 @@ public class MaterialItem : MonoBehaviour {
 	}
 
 	IEnumerator loadPic(string name){
-		WWW date = new WWW("file://" + Application.persistentDataPath + "/" + name + ".jpg");
-		yield return date;
-		if(date.error == null && date.isDone){
-			pic = date.texture;
+		WWW www = new WWW("file://" + Application.persistentDataPath + "/" + name + ".jpg");
+		yield return www;
+		if(www.error == null && www.isDone){
+			pic = www.texture;
 		}
 		Resources.UnloadUnusedAssets();
 	}

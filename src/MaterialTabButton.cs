@@ -61,7 +61,7 @@ public class MaterialTabButton : MonoBehaviour{
 			GameObject materialContentsUI = _core.view.materialContentsUI;
 			GameObject mixMaterialUI = _core.view.mixMaterialUI;
 			int i = 0;
-			UILabel d1 = _core.view.descLabel1.GetComponent<UILabel>();
+			UILabel descLabel = _core.view.descLabel1.GetComponent<UILabel>();
 			if(tabButtonId == ClientPredef.TAB_MAIN_MATERIAL){
 				showTie();
 				_core.materialTabManager.showMainMaterial();
@@ -82,16 +82,16 @@ public class MaterialTabButton : MonoBehaviour{
 					collocationId = SystemGlobal.collocationId;
 					ItemData collocation = _core.dataManager.getCollocation(SystemGlobal.collocationId);
 					if(collocation!=null){
-						string[] arr1 = collocation.materialInit.Split(new char[]{';'}, System.StringSplitOptions.None );
+						string[] initIds = collocation.materialInit.Split(new char[]{';'}, System.StringSplitOptions.None );
 						for(int j = 0;j<arr.Count;j++){
 							vo = (MaterialVO) arr[j];
 							// materialInit is a ';'-separated list of ids by slot: index 0 main, 1
 							// lining, 2 mix, 3 shirt, 4 tie. An empty slot marks nothing.
-							if(arr1[0]==vo.id.ToString()){
+							if(initIds[0]==vo.id.ToString()){
 								vo.init = true;
 							}
 						}
-						d1.text = string.Empty;
+						descLabel.text = string.Empty;
 						_core.view.mainMaterialGrid.setItems(arr);
 					}
 				}else{
@@ -111,7 +111,7 @@ public class MaterialTabButton : MonoBehaviour{
 							vo1.selected = true;
 						}
 					}
-					d1.text = string.Empty;
+					descLabel.text = string.Empty;
 					_core.view.mainMaterialGrid.setItems(arr);
 				}
 				// productId and editionId record the state this tab last ran with; the shirt
@@ -141,10 +141,10 @@ public class MaterialTabButton : MonoBehaviour{
 					collocationId = SystemGlobal.collocationId;
 					ItemData collocation = _core.dataManager.getCollocation(SystemGlobal.collocationId);
 					if(collocation!=null){
-						string[] arr1 = collocation.materialInit.Split(new char[]{';'}, System.StringSplitOptions.None );
+						string[] initIds = collocation.materialInit.Split(new char[]{';'}, System.StringSplitOptions.None );
 						for(int j = 0;j<arr.Count;j++){
 							vo = (MaterialVO) arr[j];
-							if(arr1[1]==vo.id.ToString()){
+							if(initIds[1]==vo.id.ToString()){
 								vo.init = true;
 							}
 						}
@@ -197,10 +197,10 @@ public class MaterialTabButton : MonoBehaviour{
 					collocationId = SystemGlobal.collocationId;
 					ItemData collocation = _core.dataManager.getCollocation(SystemGlobal.collocationId);
 					if(collocation!=null){
-						string[] arr1 = collocation.materialInit.Split(new char[]{';'}, System.StringSplitOptions.None );
+						string[] initIds = collocation.materialInit.Split(new char[]{';'}, System.StringSplitOptions.None );
 						for(int j = 0;j<arr.Count;j++){
 							vo = (MaterialVO) arr[j];
-							if(arr1[2]==vo.id.ToString()){
+							if(initIds[2]==vo.id.ToString()){
 								vo.init = true;
 							}
 						}
@@ -251,10 +251,10 @@ public class MaterialTabButton : MonoBehaviour{
 					collocationId = SystemGlobal.collocationId;
 					ItemData collocation = _core.dataManager.getCollocation(SystemGlobal.collocationId);
 					if(collocation!=null){
-						string[] arr1 = collocation.materialInit.Split(new char[]{';'}, System.StringSplitOptions.None );
+						string[] initIds = collocation.materialInit.Split(new char[]{';'}, System.StringSplitOptions.None );
 						for(int j = 0;j<arr.Count;j++){
 							vo = (MaterialVO) arr[j];
-							if(arr1[3]==vo.id.ToString()){
+							if(initIds[3]==vo.id.ToString()){
 								vo.init = true;
 							}
 						}
@@ -307,10 +307,10 @@ public class MaterialTabButton : MonoBehaviour{
 					collocationId = SystemGlobal.collocationId;
 					ItemData collocation = _core.dataManager.getCollocation(SystemGlobal.collocationId);
 					if(collocation!=null){
-						string[] arr1 = collocation.materialInit.Split(new char[]{';'}, System.StringSplitOptions.None );
+						string[] initIds = collocation.materialInit.Split(new char[]{';'}, System.StringSplitOptions.None );
 						for(int j = 0;j<arr.Count;j++){
 							vo = (MaterialVO) arr[j];
-							if(arr1[4]==vo.id.ToString()){
+							if(initIds[4]==vo.id.ToString()){
 								vo.init = true;
 							}
 						}

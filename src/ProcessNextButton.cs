@@ -91,9 +91,9 @@ public class ProcessNextButton:MonoBehaviour{
 						string[] detailInit = collocationItemData.detailInit.Split(new char[]{';'}, System.StringSplitOptions.RemoveEmptyEntries);
 	           			ArrayList arr = _core.dataManager.getEditions(ClientPredef.PRODUCT_SUIT);
 						for (int j = 0 ; j < arr.Count; j++) {
-							ItemData edition_j = (ItemData)arr[j];
-							if (edition_j.id == int.Parse(detailInit[0])) {
-								edition_j.selected = true;
+							ItemData edition = (ItemData)arr[j];
+							if (edition.id == int.Parse(detailInit[0])) {
+								edition.selected = true;
 								break;
 							}
 						}
@@ -174,8 +174,8 @@ public class ProcessNextButton:MonoBehaviour{
 				_core.view.mainBody.transform.localScale = new Vector3(1f, 1f, 1f);
 				if (productId != SystemGlobal.productId) {
 					productId = SystemGlobal.productId;
-					ArrayList arr_1 = _core.dataManager.getEditions(ClientPredef.PRODUCT_TROUSERS);
-					editionSelect(arr_1,true);
+					ArrayList arr = _core.dataManager.getEditions(ClientPredef.PRODUCT_TROUSERS);
+					editionSelect(arr,true);
 					
 				}
 				ModellTabButton tab = _core.view.editionTabButton.GetComponent<ModellTabButton>();
@@ -195,8 +195,8 @@ public class ProcessNextButton:MonoBehaviour{
 				_core.view.mainBody.transform.localScale = new Vector3(1f, 1f, 1f);
 				if (productId != SystemGlobal.productId) {
 					productId = SystemGlobal.productId;
-					ArrayList arr_2 = _core.dataManager.getEditions(ClientPredef.PRODUCT_SHIRT);
-					editionSelect(arr_2,true);
+					ArrayList arr = _core.dataManager.getEditions(ClientPredef.PRODUCT_SHIRT);
+					editionSelect(arr,true);
 				}
 				ModellTabButton tab = _core.view.editionTabButton.GetComponent<ModellTabButton>();
    				tab.OnClick();
@@ -215,8 +215,8 @@ public class ProcessNextButton:MonoBehaviour{
 				_core.view.mainBody.transform.localScale = new Vector3(1f, 1f, 1f);
 				if (productId != SystemGlobal.productId) {
 					productId = SystemGlobal.productId;
-					ArrayList arr_3 = _core.dataManager.getEditions(ClientPredef.PRODUCT_VEST);
-					editionSelect(arr_3,true);
+					ArrayList arr = _core.dataManager.getEditions(ClientPredef.PRODUCT_VEST);
+					editionSelect(arr,true);
 				}
 				ModellTabButton tab = _core.view.editionTabButton.GetComponent<ModellTabButton>();
    				tab.OnClick();
@@ -267,8 +267,8 @@ public class ProcessNextButton:MonoBehaviour{
 		_core.view.mainBody.transform.localScale = new Vector3(0, 0, 0);
 		_core.view.otherBody.transform.localScale = new Vector3(1f, 1f, 1f);
 		_core.view.otherBody.SetActive (true);
-		ArrayList arr_1 = _core.dataManager.getEditions(ClientPredef.PRODUCT_TROUSERS);
-		editionSelect(arr_1,true);
+		ArrayList arr = _core.dataManager.getEditions(ClientPredef.PRODUCT_TROUSERS);
+		editionSelect(arr,true);
 		
 		ModellTabButton tab = _core.view.editionTabButton.GetComponent<ModellTabButton>();
 		tab.OnClick();
