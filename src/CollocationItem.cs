@@ -58,7 +58,7 @@ public class CollocationItem : MonoBehaviour {
 	
 	public void doSelect(){
 		this.viewChange();
-		this.dataChgange();
+		this.dataChange();
 	}
 	
 	public void viewChange(){	
@@ -77,7 +77,7 @@ public class CollocationItem : MonoBehaviour {
 		}
 	}
 	
-	public void dataChgange(){
+	public void dataChange(){
 		if(!_core.view.loading.activeSelf && !SystemGlobal.materialLoading && data!=null){
 		}
 		

@@ -32,7 +32,7 @@ public class Login: MonoBehaviour {
 			string mac = getPhysicalAddress();
 				if(data[0] != "0"){
 					if(data[0] == "-3"){
-						_core.view.login.longinError3();
+						_core.view.login.loginError3();
 					}else{
 						_core.user.id = int.Parse(data[0]);
 						loginSuccess();
@@ -49,8 +49,8 @@ public class Login: MonoBehaviour {
 		UILabel message = _core.view.loginUI.GetComponentsInChildren<UILabel>()[3];
 		message.enabled = false;
 		string mac = getPhysicalAddress();
-		longinWaiting();
-		_core.call.reqestUserLogin(username.text, password.text, mac);
+		loginWaiting();
+		_core.call.requestUserLogin(username.text, password.text, mac);
 	}
 
 	public string getPhysicalAddress(){
@@ -73,30 +73,30 @@ public class Login: MonoBehaviour {
 		editionSelect(editions,true);
 
 	}
-	public void longinWaiting(){
+	public void loginWaiting(){
 		UILabel message = _core.view.loginUI.GetComponentsInChildren<UILabel>()[3];
 		message.text = "登陆中...";
 		message.enabled = true;
 	}
-	public void longinError1(){
+	public void loginError1(){
 		UILabel message = _core.view.loginUI.GetComponentsInChildren<UILabel>()[3];
 		message.text = "用户名或密码错误!";
 		message.enabled = true;
 	}
-	public void longinError2(){
+	public void loginError2(){
 		UILabel message = _core.view.loginUI.GetComponentsInChildren<UILabel>()[3];
 		message.text = "该用户无权该电脑登入!";
 		Debug.Log (message.name);
 		message.enabled = true;
 	}
-	public void longinError3(){
+	public void loginError3(){
 		
 		UILabel message = _core.view.loginUI.GetComponentsInChildren<UILabel>()[3];
 		message.text = "该用户已无销!";
 		Debug.Log (message.name);
 		message.enabled = true;
 	}
-	public void longinError4(){
+	public void loginError4(){
 		UILabel message = _core.view.loginUI.GetComponentsInChildren<UILabel>()[3];
 		message.text = "该用户无该版本使用权";
 		Debug.Log (message.name);

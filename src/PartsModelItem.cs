@@ -82,12 +82,12 @@ public class PartsModelItem : MonoBehaviour {
 	}
 
 	public void doInit(){
-		dataChgange ();
+		dataChange ();
 	}
 
 	public void doSelect(){
 		viewChange ();
-		dataChgange ();
+		dataChange ();
 	}
 
 	public void viewChange(){
@@ -122,7 +122,7 @@ public class PartsModelItem : MonoBehaviour {
 	/// <summary>
 	/// Loads the detail options for this style and marks which ones start selected.
 	/// </summary>
-	public void dataChgange(){
+	public void dataChange(){
 		if (!_core.view.loading.activeSelf && !SystemGlobal.materialLoading && data!=null) {
 			ArrayList items;
 			int i = 0;

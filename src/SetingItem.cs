@@ -35,7 +35,7 @@ public class SetingItem : MonoBehaviour {
 
 	public void doSelect(){
 		viewChange ();
-		dataChgange ();
+		dataChange ();
 	}
 
 	public void viewChange(){
@@ -44,7 +44,7 @@ public class SetingItem : MonoBehaviour {
 		}
 	}
 
-	public void dataChgange(){
+	public void dataChange(){
 		// Unlike OnClick, this check ignores materialLoading.
 		if (!_core.view.loading.activeSelf && data!=null && data.id==1) {
 			SystemGlobal.otherState = true;

@@ -106,7 +106,7 @@ public class UnityApp : MonoBehaviour {
 	}
 	
 	//用户登录
-	public void reqestUserLogin(string userName,string password,string mac){
+	public void requestUserLogin(string userName,string password,string mac){
 		WWWForm form=new WWWForm();
 		form.AddField("username",userName);
 		form.AddField("password",password);
@@ -125,13 +125,13 @@ public class UnityApp : MonoBehaviour {
 			string m_info=www.text;
 			_core.dataManager.saveUserData(m_info,userName,password);
 			if(m_info=="-1")
-				_core.view.login.longinError1();
+				_core.view.login.loginError1();
 			else if(m_info=="-2")
-				_core.view.login.longinError2();
+				_core.view.login.loginError2();
 			else if(m_info=="-3")
-				_core.view.login.longinError3();
+				_core.view.login.loginError3();
 			else if(m_info=="-4")
-				_core.view.login.longinError4();
+				_core.view.login.loginError4();
 			else{
 				_core.user.id=int.Parse(m_info);
 				_core.view.login.loginSuccess();
