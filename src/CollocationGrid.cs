@@ -58,7 +58,7 @@ public class CollocationGrid : MonoBehaviour {
 	/// <summary>
 	/// 恢复所有item为非选中状态
 	/// </summary>
-	public void restItemSelected()
+	public void resetItemSelected()
 	{
 		//遍历所有item
 		foreach (Transform child in this.transform) 
@@ -66,7 +66,7 @@ public class CollocationGrid : MonoBehaviour {
 			//获取item对象组件
 			CollocationItem collocationItem=child.GetComponent<CollocationItem>();
 			//重置选择
-			collocationItem.restSelected();
+			collocationItem.resetSelected();
 		}
 	}
 	

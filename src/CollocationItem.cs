@@ -32,14 +32,14 @@ public class CollocationItem : MonoBehaviour {
 	}
 	
 	//重置筛选背景材质
-	public void restSelected(){
+	public void resetSelected(){
 		UISprite sprite=GetComponentsInChildren(typeof(UISprite))[0] as UISprite;
 		sprite.enabled=false;
 		selected=false;
 	}
 	
 	//重置选择的界面材质
-	public void restView(){
+	public void resetView(){
 		UISprite sprite=GetComponentsInChildren(typeof(UISprite))[0] as UISprite;
 		sprite.enabled=false;
 	}
@@ -68,7 +68,7 @@ public class CollocationItem : MonoBehaviour {
 		
 			// The grid's other items are reset before this highlight is enabled and its id
 			// recorded as the current collocation.
-			_core.view.collocationGrid.restItemSelected();
+			_core.view.collocationGrid.resetItemSelected();
 			sprite.enabled=true;
 
 			SystemGlobal.collocationId=data.id;

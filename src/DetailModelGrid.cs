@@ -39,7 +39,7 @@ public class DetailModelGrid : MonoBehaviour {
 	/// <summary>
 	/// 恢复所有item为非选中状态
 	/// </summary>
-	public void restDetailSelect()
+	public void resetDetailSelect()
 	{
 		//遍历所有item
 		foreach (Transform child in this.transform) 
@@ -47,7 +47,7 @@ public class DetailModelGrid : MonoBehaviour {
 			//获取materialItem对象组件
 			DetailModelItem detailItem=child.GetComponent<DetailModelItem>();
 			//重置选择
-			detailItem.restSelect();
+			detailItem.resetSelect();
 		}
 	}
 	
@@ -141,7 +141,7 @@ public class DetailModelGrid : MonoBehaviour {
 	/// <param name='partsId'>
 	/// 部位编号
 	/// </param>
-	public void restDetailByParts(int partsId,bool flag)
+	public void resetDetailByParts(int partsId,bool flag)
 	{
 		// Looks up the "Detail_" holder, not the "Detail_FBX_" mesh, so hiding acts on the whole
 		// holder.

@@ -17,7 +17,7 @@ public class DetailModelItem : MonoBehaviour {
 	
 	} 
 	
-	public void restSelect(){
+	public void resetSelect(){
 		UISprite sprite=GetComponentInChildren(typeof(UISprite)) as UISprite;
 		if(sprite.enabled){
 			sprite.enabled=false;
@@ -75,7 +75,7 @@ public class DetailModelItem : MonoBehaviour {
 	public void doSelect(){
 		if(data!=null){
 			SystemGlobal.detailState=data.id;
-			_core.view.detailModelGrid.restDetailSelect();
+			_core.view.detailModelGrid.resetDetailSelect();
 			selected=true;
 			UISprite sp=base.GetComponentInChildren(typeof(UISprite)) as UISprite;
 			sp.enabled=true;
@@ -97,11 +97,11 @@ public class DetailModelItem : MonoBehaviour {
 	
 	//点击后设置模型的active及材质
 	public void setModelActive(){
-		// The part's current texture and material are read before restDetailByParts resets that
+		// The part's current texture and material are read before resetDetailByParts resets that
 		// part, so the new model keeps the fabric.
 		Texture tex_p=_core.view.detailModelGrid.getDetailPicByParts(data.partsId);
 		MaterialVO materialVO = _core.view.detailModelGrid.getDetailVOByParts(data.partsId);
-		_core.view.detailModelGrid.restDetailByParts(data.partsId,false);
+		_core.view.detailModelGrid.resetDetailByParts(data.partsId,false);
 		if(data.group != null)
 		{
 			GameObject model;

@@ -27,7 +27,7 @@ public class EditionButton : MonoBehaviour {
 	/// <summary>
 	/// 重置选中状态
 	/// </summary>
-	public void rest()
+	public void reset()
 	{
 		
 		//获取类型图片的sprte对象
@@ -63,7 +63,7 @@ public class EditionButton : MonoBehaviour {
 	public void OnClick()
 	{
 		if(!_core.view.loading.activeSelf && !SystemGlobal.materialLoading){
-			_core.view. partsModelGrid.restItemSelected();
+			_core.view. partsModelGrid.resetItemSelected();
 			
 			//获取类型图片的sprte对象
 			sp1=this.GetComponentsInChildren<UISprite>()[1];

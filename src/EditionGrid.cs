@@ -38,7 +38,7 @@ public class EditionGrid : MonoBehaviour {
 	/// <summary>
 	/// 恢复所有条目的选择状态
 	/// </summary>
-	public void restItemSelected()
+	public void resetItemSelected()
 	{
 		//遍历所有条目
 		foreach (Transform child in this.transform) 
@@ -46,14 +46,14 @@ public class EditionGrid : MonoBehaviour {
 			//获取选择状态
 			EditionIconItem iconItem=child.GetComponent<EditionIconItem>();
 			//重置条目选择状态
-			iconItem.restSelected();
+			iconItem.resetSelected();
 		}
 	}
 	
 	/// <summary>
 	/// 恢复所有试衣模型
 	/// </summary>
-	public void restModels(){
+	public void resetModels(){
 		//历史模型对象
       	GameObject innerObject=GameObject.Find("ModelsObject");
       	if(innerObject!=null)
@@ -70,7 +70,7 @@ public class EditionGrid : MonoBehaviour {
 	/// <summary>
 	/// 恢复所有搭配模型
 	/// </summary>
-	public void restOtherModels(){
+	public void resetOtherModels(){
 		//历史模型对象
       	GameObject innerObject=GameObject.Find("OtherModels");
       	if(innerObject!=null)
@@ -92,7 +92,7 @@ public class EditionGrid : MonoBehaviour {
       	{
       		foreach (Transform child in innerObject.transform) 
 			{
-				// Hides by zero scale only; restModelsPosition brings them back at scale 1.
+				// Hides by zero scale only; resetModelsPosition brings them back at scale 1.
 				child.localScale=new Vector3(0,0,0);
 			}
       	}
@@ -110,7 +110,7 @@ public class EditionGrid : MonoBehaviour {
 	/// <summary>
 	/// 恢复所有试衣模型
 	/// </summary>
-	public void restModelsPosition(){
+	public void resetModelsPosition(){
 		// Only when the first main model has an id above 0; an empty list leaves everything
 		// hidden.
 		if(_core.systemData.data.mainModelList.Length>0 && _core.systemData.data.mainModelList[0].id>0 )

@@ -44,7 +44,7 @@ public class EditionIconItem : MonoBehaviour {
             GameObject materialList = GameObject.Find("MainMaterialList");
             if (materialList.transform.localScale.x == 1f) {
                 _core.materialTabManager.hideMaterial();
-                _core.materialTabManager.rest();
+                _core.materialTabManager.reset();
                 modellTabButton .OnClick();
             }
         }
@@ -73,7 +73,7 @@ public class EditionIconItem : MonoBehaviour {
     /**
      * 清除选择项
      * */
-    public void restSelected() {
+    public void resetSelected() {
         UISprite sp1 = this.GetComponentsInChildren<UISprite>()[0];
         sp1.enabled = false;
     }
@@ -87,7 +87,7 @@ public class EditionIconItem : MonoBehaviour {
             //有另外的Model
             if (SystemGlobal.editionState != data.id && SystemGlobal.process == ClientPredef.PROCESS_VIRTUAL) {
                 SystemGlobal.collocationId = 0;
-                _core.view.materialClassGrid.restItemSelected();
+                _core.view.materialClassGrid.resetItemSelected();
                 SystemGlobal.gradeState = 0;
                 StartCoroutine(doSelect());
             }
@@ -163,7 +163,7 @@ public class EditionIconItem : MonoBehaviour {
             TextAsset catalogue = (TextAsset)Resources.Load("dat/zensadexData");
             _core.callBack.onDataUpdate(catalogue.text, false);
         } else {
-            _core.materialTabManager.restTabs();
+            _core.materialTabManager.resetTabs();
             _core.materialTabManager.setTabAction(SystemGlobal.productId);
         }
         // A zero scale hides these NGUI panels without deactivating them.
@@ -181,7 +181,7 @@ public class EditionIconItem : MonoBehaviour {
         yield return new WaitForFixedUpdate();
         //材质类别显示
         _core.view.loading.SetActive(false);
-        _core.materialTabManager.restTabs();
+        _core.materialTabManager.resetTabs();
         _core.materialTabManager.setTabAction(SystemGlobal.productId);
 
         // After the tabs are reset, the main material tab is marked selected and highlighted.
@@ -227,7 +227,7 @@ public class EditionIconItem : MonoBehaviour {
             SystemGlobal.loading = true;
             if ( data != null && data.id > 0 ) {
                 UISprite sp1 = this.GetComponentsInChildren<UISprite>()[0];
-                _core.view.editionGrid.restItemSelected();
+                _core.view.editionGrid.resetItemSelected();
                 GameObject suitMainModel = null;
                 SystemGlobal.partsModelState = 0;
                 if (SystemGlobal.isModelLoad) {
@@ -259,7 +259,7 @@ public class EditionIconItem : MonoBehaviour {
                     //color
                     if (SystemGlobal.process == ClientPredef.PROCESS_VIRTUAL) {
                         body = _core.view.mainBody;
-                        _core.view.editionGrid.restModels();
+                        _core.view.editionGrid.resetModels();
                     }
                     if (SystemGlobal.process == ClientPredef.PROCESS_OTHER_VIRTUAL) {
                         
@@ -267,10 +267,10 @@ public class EditionIconItem : MonoBehaviour {
                         if (suitMainModel != null) {
                             texture = suitMainModel.renderer.material.mainTexture;
                         }
-                        _core.view.editionGrid.restOtherModels();
+                        _core.view.editionGrid.resetOtherModels();
                     }
                     if (SystemGlobal.productId != ClientPredef.PRODUCT_ENTIRESUIT) {
-                        _core.view.editionGrid.restOtherModels();
+                        _core.view.editionGrid.resetOtherModels();
                     }
                     if (modelItem != null) {
                         string fileName = modelItem.modelPath;

@@ -1,7 +1,7 @@
 using UnityEngine;
 
 /// <summary>
-/// Two buttons, "Gender1" and "Gender2", must be in the scene; restGender throws if one is missing.
+/// Two buttons, "Gender1" and "Gender2", must be in the scene; resetGender throws if one is missing.
 /// </summary>
 [AddComponentMenu("Unity_Pro/scripts/gameObject/GenderButton")]
 public class GenderButton : MonoBehaviour {
@@ -29,7 +29,7 @@ public class GenderButton : MonoBehaviour {
 	/// <summary>
 	/// 重置当前按钮选中状态
 	/// </summary>
-	public void  rest(){
+	public void  reset(){
 		selected=false;
 		this.GetComponentsInChildren<UISprite>()[1].enabled=false;
 	}
@@ -37,7 +37,7 @@ public class GenderButton : MonoBehaviour {
 	/// <summary>
 	/// 重置所有性别按钮选中状态
 	/// </summary>
-	public void restGender()
+	public void resetGender()
 	{
 		//过去性别按钮对象
 		GameObject genderButton1=GameObject.Find("Gender1");
@@ -47,8 +47,8 @@ public class GenderButton : MonoBehaviour {
 		GenderButton gender2=genderButton2.GetComponent<GenderButton>();
 		
 		//重置状态
-		gender1.rest();
-		gender2.rest();
+		gender1.reset();
+		gender2.reset();
 	}
 	
 	/// <summary>
@@ -58,7 +58,7 @@ public class GenderButton : MonoBehaviour {
 	{
 		if(!_core.view.loading.activeSelf && !SystemGlobal.materialLoading){
 			//重置性别按钮状态
-			restGender();
+			resetGender();
 			//设置当前按钮状态为选中
 			selected=true;
 			sp1.enabled=true;

@@ -30,7 +30,7 @@ public class InnerMaterialGrid : MonoBehaviour {
 	/// <summary>
 	/// 恢复所有item为非选中状态
 	/// </summary>
-	public void restMaterialSelect()
+	public void resetMaterialSelect()
 	{
 		//遍历所有item
 		foreach (Transform child in this.transform) 
@@ -38,7 +38,7 @@ public class InnerMaterialGrid : MonoBehaviour {
 			//获取materialItem对象组件
 			MaterialItem materialItem=child.GetComponent<MaterialItem>();
 			//重置选择
-			materialItem.restSelect();
+			materialItem.resetSelect();
 		}
 	}
 	

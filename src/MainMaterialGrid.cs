@@ -25,10 +25,10 @@ public class MainMaterialGrid: MonoBehaviour {
 		}
 	}
 
-	public void restMaterialSelect(){
+	public void resetMaterialSelect(){
 		foreach(Transform child in this.transform){
 			MaterialItem material_item = child.GetComponent<MaterialItem>();
-			material_item.restSelect();
+			material_item.resetSelect();
 		}
 	}
 	public void destroyItems(){

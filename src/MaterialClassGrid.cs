@@ -19,10 +19,10 @@ public class MaterialClassGrid : MonoBehaviour {
 			updateFlag = false;
 		}
 	}
-	public void restItemSelected(){
+	public void resetItemSelected(){
 		foreach(Transform child in this.transform){
 			MaterialClassItem item = child.GetComponent<MaterialClassItem>();
-			item.rest();
+			item.reset();
 		}
 	}
 	public void setItems(ItemData[] list){

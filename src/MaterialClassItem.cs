@@ -31,7 +31,7 @@ public class MaterialClassItem : MonoBehaviour {
     /**
      * 清除对象状态
      */
-    public void rest() {
+    public void reset() {
         UISprite sp2 = this.GetComponentsInChildren<UISprite>()[1];
         sp2.enabled = false;
         this.selected = false ;
@@ -66,7 +66,7 @@ public class MaterialClassItem : MonoBehaviour {
                 if ( selected ) {
                     SystemGlobal.gradeState = 0;
                 }else {
-                    _core.view.materialClassGrid.restItemSelected();
+                    _core.view.materialClassGrid.resetItemSelected();
                     SystemGlobal.gradeState = data.id;
                 }
                 Debug.Log ("gradeState"+SystemGlobal.gradeState);
@@ -80,7 +80,7 @@ public class MaterialClassItem : MonoBehaviour {
                 if ( selected ) {
                     SystemGlobal.patternState = 0;
                 }else {
-                    _core.view.materialContentManager.restPattern();
+                    _core.view.materialContentManager.resetPattern();
                     SystemGlobal.patternState = data.id;
                 }
                 ArrayList arraylist = _core.dataManager.getMainMaterials();
@@ -89,7 +89,7 @@ public class MaterialClassItem : MonoBehaviour {
 
             //选中
             if ( selected ) {
-                rest();
+                reset();
             }else{
                 this.selected = true;
                 UISprite sp2 = this.GetComponentsInChildren<UISprite>()[1];

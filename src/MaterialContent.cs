@@ -19,7 +19,7 @@ public class MaterialContent : MonoBehaviour {
 	
 	}
 
-	public void rest(){
+	public void reset(){
 		UISprite active = this.GetComponentsInChildren<UISprite>()[1];
 		active.enabled = false;
 		selected = false;
@@ -33,7 +33,7 @@ public class MaterialContent : MonoBehaviour {
 				if(selected){
 					SystemGlobal.gradeState = 0;
 				}else{
-					_core.view.materialContentManager.restGrade();
+					_core.view.materialContentManager.resetGrade();
 					SystemGlobal.gradeState = this.data.id;
 				}
 				list = _core.dataManager.getMainMaterials();
@@ -43,7 +43,7 @@ public class MaterialContent : MonoBehaviour {
 				if(selected){
 					SystemGlobal.patternState = 0;
 				}else{
-					_core.view.materialContentManager.restPattern();
+					_core.view.materialContentManager.resetPattern();
 					SystemGlobal.patternState = this.data.id;
 				}
 
@@ -55,7 +55,7 @@ public class MaterialContent : MonoBehaviour {
 				if(selected){
 					SystemGlobal.gauzeState = 0;
 				}else{
-					_core.view.materialContentManager.restGauze();
+					_core.view.materialContentManager.resetGauze();
 					SystemGlobal.gauzeState = this.data.id;
 				}
 				list = _core.dataManager.getMainMaterials();
@@ -66,7 +66,7 @@ public class MaterialContent : MonoBehaviour {
 				if(selected){
 					SystemGlobal.elementState = 0;
 				}else{
-					_core.view.materialContentManager.restElement();
+					_core.view.materialContentManager.resetElement();
 					SystemGlobal.elementState = this.data.id;
 				}
 				list = _core.dataManager.getMainMaterials();
@@ -77,7 +77,7 @@ public class MaterialContent : MonoBehaviour {
 				if(selected){
 					SystemGlobal.seasonState = 0;
 				}else{
-					_core.view.materialContentManager.restSeason();
+					_core.view.materialContentManager.resetSeason();
 					SystemGlobal.seasonState = this.data.id;
 				}
 				list = _core.dataManager.getMainMaterials();
@@ -88,7 +88,7 @@ public class MaterialContent : MonoBehaviour {
 				if(selected){
 					SystemGlobal.brandState = 0;
 				}else{
-					_core.view.materialContentManager.restBrand();
+					_core.view.materialContentManager.resetBrand();
 					SystemGlobal.brandState = this.data.id;
 				}
 				list = _core.dataManager.getMainMaterials();
@@ -99,7 +99,7 @@ public class MaterialContent : MonoBehaviour {
 				if(selected){
 					SystemGlobal.colorState = 0;
 				}else{
-					_core.view.materialContentManager.restColor();
+					_core.view.materialContentManager.resetColor();
 					SystemGlobal.colorState = this.data.id;
 				}
 				list = _core.dataManager.getMainMaterials();
@@ -107,7 +107,7 @@ public class MaterialContent : MonoBehaviour {
 			}
 
 			if(selected){
-				rest();
+				reset();
 			}else{
 				selected = true;
 				UISprite active = this.GetComponentsInChildren<UISprite>()[1];

@@ -36,7 +36,7 @@ public class MaterialContentManager : MonoBehaviour {
 		}
 	}
 
-	public void restGrade(){
+	public void resetGrade(){
 		GameObject ParentNameObj = GameObject.Find ("Grade");
 		
 		foreach(Transform child in ParentNameObj.transform)
@@ -44,12 +44,12 @@ public class MaterialContentManager : MonoBehaviour {
 			MaterialContent mc = child.GetComponent<MaterialContent>();
 			if(mc != null)
 			{
-				mc.rest();
+				mc.reset();
 			}
 		}
 	}
 
-	public void restPattern(){
+	public void resetPattern(){
 		GameObject ParentNameObj = GameObject.Find ("Pattern");
 		
 		foreach(Transform child in ParentNameObj.transform)
@@ -57,12 +57,12 @@ public class MaterialContentManager : MonoBehaviour {
 			MaterialContent mc = child.GetComponent<MaterialContent>();
 			if(mc != null)
 			{
-				mc.rest();
+				mc.reset();
 			}
 		}
 	}
 
-	public void restGauze(){
+	public void resetGauze(){
 		GameObject ParentNameObj = GameObject.Find ("Gauze");
 		
 		foreach(Transform child in ParentNameObj.transform)
@@ -70,12 +70,12 @@ public class MaterialContentManager : MonoBehaviour {
 			MaterialContent mc = child.GetComponent<MaterialContent>();
 			if(mc != null)
 			{
-				mc.rest();
+				mc.reset();
 			}
 		}
 	}
 
-	public void restElement(){
+	public void resetElement(){
 		GameObject ParentNameObj = GameObject.Find ("Element");
 		
 		foreach(Transform child in ParentNameObj.transform)
@@ -83,12 +83,12 @@ public class MaterialContentManager : MonoBehaviour {
 			MaterialContent mc = child.GetComponent<MaterialContent>();
 			if(mc != null)
 			{
-				mc.rest();
+				mc.reset();
 			}
 		}
 	}
 
-	public void restSeason(){
+	public void resetSeason(){
 		GameObject ParentNameObj = GameObject.Find ("Season");
 
 		foreach(Transform child in ParentNameObj.transform)
@@ -96,12 +96,12 @@ public class MaterialContentManager : MonoBehaviour {
 			MaterialContent mc = child.GetComponent<MaterialContent>();
 			if(mc != null)
 			{
-				mc.rest();
+				mc.reset();
 			}
 		}
 	}
 
-	public void restBrand(){
+	public void resetBrand(){
 		GameObject ParentNameObj = GameObject.Find ("Brand");
 		
 		foreach(Transform child in ParentNameObj.transform)
@@ -109,12 +109,12 @@ public class MaterialContentManager : MonoBehaviour {
 			MaterialContent mc = child.GetComponent<MaterialContent>();
 			if(mc != null)
 			{
-				mc.rest();
+				mc.reset();
 			}
 		}
 	}
 
-	public void restColor(){
+	public void resetColor(){
 		GameObject ParentNameObj = GameObject.Find ("Color");
 		
 		foreach(Transform child in ParentNameObj.transform)
@@ -122,7 +122,7 @@ public class MaterialContentManager : MonoBehaviour {
 			MaterialContent mc = child.GetComponent<MaterialContent>();
 			if(mc != null)
 			{
-				mc.rest();
+				mc.reset();
 			}
 		}
 	}

@@ -49,7 +49,7 @@ public class MaterialItem : MonoBehaviour {
 		}
 	}
 
-	public void restSelect(){
+	public void resetSelect(){
 		sp1 = GetComponentInChildren<UISprite> ();
 		if(sp1.enabled){
 			sp1.enabled = false;
@@ -99,7 +99,7 @@ public class MaterialItem : MonoBehaviour {
 				// While the shirt tab is active, a main-type swatch does not clear the main grid's
 				// selection, change the label or replace the main fabric choice.
 				if(!_core.view.shirtMaterialTabButton.GetComponent<MaterialTabButton>().selected){
-					_core.view.mainMaterialGrid.restMaterialSelect();
+					_core.view.mainMaterialGrid.resetMaterialSelect();
 				}
 				
 				if(!_core.view.shirtMaterialTabButton.GetComponent<MaterialTabButton>().selected){
@@ -110,25 +110,25 @@ public class MaterialItem : MonoBehaviour {
 				}
 			}
 			if(data.type==ClientPredef.MATERIAL_INNER){
-				_core.view.innerMaterialGrid.restMaterialSelect();
+				_core.view.innerMaterialGrid.resetMaterialSelect();
 				UILabel label = _core.view.descLabel1.GetComponent<UILabel>();
 				label.text = "编号: " + data.number;
 				SystemGlobal.innerMaterialVo = data;
 			}
 			if(data.type==ClientPredef.MATERIAL_MIX){
-				_core.view.mixMaterialGrid.restMaterialSelect();
+				_core.view.mixMaterialGrid.resetMaterialSelect();
 				UILabel label = _core.view.descLabel1.GetComponent<UILabel>();
 				label.text = "编号: " + data.number;
 				SystemGlobal.mixMaterialVo = data;
 			}
 			if(data.type==ClientPredef.MATERIAL_SHIRT){
-				_core.view.shirtMaterialGrid.restMaterialSelect();
+				_core.view.shirtMaterialGrid.resetMaterialSelect();
 				UILabel label = _core.view.descLabel1.GetComponent<UILabel>();
 				label.text = "编号: " + data.number;
 				SystemGlobal.shirtMaterialVo = data;
 			}
 			if(data.type==ClientPredef.MATERIAL_TIE){
-				_core.view.tieMaterialGrid.restMaterialSelect();
+				_core.view.tieMaterialGrid.resetMaterialSelect();
 				UILabel label = _core.view.descLabel1.GetComponent<UILabel>();
 				label.text = "编号: " + data.number;
 				SystemGlobal.tieMaterialVo = data;

@@ -26,7 +26,7 @@ public class MaterialTabButton : MonoBehaviour{
 		sp1.enabled = false;
 	}
 	
-	public void rest(){
+	public void reset(){
 		sp1 = this.GetComponentsInChildren<UISprite>()[1];
 		selected = false;
 		sp1.enabled = false;
@@ -43,7 +43,7 @@ public class MaterialTabButton : MonoBehaviour{
 		if(!_core.view.loading.activeSelf && !SystemGlobal.materialLoading){
 			if(selected)return;
 			// All tabs are reset first so only this one keeps its highlight sprite.
-			_core.materialTabManager.rest();
+			_core.materialTabManager.reset();
 			_core.view.partsTabBarBack.SetActive(false);
 			_core.view.editionTabButton.transform.localScale = new Vector3(0,0,0);
 			_core.view.partsModelMenu.transform.localScale = new Vector3(0,0,0);
@@ -71,7 +71,7 @@ public class MaterialTabButton : MonoBehaviour{
 				_core.view.partsModelUI.transform.localScale = new Vector3(0, 0, 0);
 				_core.view.editionUI.transform.localScale = new Vector3(0, 0, 0);
 				_core.view.editionButton.transform.localScale = new Vector3(0, 0, 0);
-				_core.view.partsModelGrid.restItemSelected();
+				_core.view.partsModelGrid.resetItemSelected();
 				MaterialVO vo;
 				System.Collections.ArrayList arr = _core.dataManager.getMainMaterials();
 				_core.view.descLabel1.SetActive(true);
@@ -134,7 +134,7 @@ public class MaterialTabButton : MonoBehaviour{
 				_core.view.partsModelUI.transform.localScale = new Vector3(0, 0, 0);
 				_core.view.editionUI.transform.localScale = new Vector3(0, 0, 0);
 				_core.view.editionButton.transform.localScale = new Vector3(0, 0, 0);
-				_core.view.partsModelGrid.restItemSelected();
+				_core.view.partsModelGrid.resetItemSelected();
 				MaterialVO vo;
 				System.Collections.ArrayList arr = _core.dataManager.getOtherMaterials(ClientPredef.MATERIAL_INNER);
 				if(SystemGlobal.productId == ClientPredef.PRODUCT_ENTIRESUIT && SystemGlobal.collocationId > 0 && collocationId != SystemGlobal.collocationId){//全套读取配置文件
@@ -180,8 +180,8 @@ public class MaterialTabButton : MonoBehaviour{
 				_core.view.partsModelUI.transform.localScale = new Vector3(0, 0, 0);
 				_core.view.editionUI.transform.localScale = new Vector3(0, 0, 0);
 				_core.view.editionButton.transform.localScale = new Vector3(0, 0, 0);
-				_core.view.partsModelGrid.restItemSelected();
-				_core.mixMaterialManager.restMixPanel();
+				_core.view.partsModelGrid.resetItemSelected();
+				_core.mixMaterialManager.resetMixPanel();
 				if(SystemGlobal.productId == ClientPredef.PRODUCT_ENTIRESUIT){
 					_core.mixMaterialManager.initEntireSuit();
 				}
@@ -244,7 +244,7 @@ public class MaterialTabButton : MonoBehaviour{
 				_core.view.partsModelUI.transform.localScale = new Vector3(0, 0, 0);
 				_core.view.editionUI.transform.localScale = new Vector3(0, 0, 0);
 				_core.view.editionButton.transform.localScale = new Vector3(0, 0, 0);
-				_core.view.partsModelGrid.restItemSelected();
+				_core.view.partsModelGrid.resetItemSelected();
 				MaterialVO vo;
 				System.Collections.ArrayList arr = _core.dataManager.getOtherMaterials(ClientPredef.MATERIAL_SHIRT);
 				if(SystemGlobal.productId == ClientPredef.PRODUCT_ENTIRESUIT && SystemGlobal.collocationId > 0 && collocationId != SystemGlobal.collocationId){//全套读取配置文件
@@ -300,7 +300,7 @@ public class MaterialTabButton : MonoBehaviour{
 				_core.view.partsModelUI.transform.localScale = new Vector3(0, 0, 0);
 				_core.view.editionUI.transform.localScale = new Vector3(0, 0, 0);
 				_core.view.editionButton.transform.localScale = new Vector3(0, 0, 0);
-				_core.view.partsModelGrid.restItemSelected();
+				_core.view.partsModelGrid.resetItemSelected();
 				MaterialVO vo;
 				System.Collections.ArrayList arr = _core.dataManager.getOtherMaterials(ClientPredef.MATERIAL_TIE);
 				if(SystemGlobal.productId == ClientPredef.PRODUCT_ENTIRESUIT && SystemGlobal.collocationId > 0 && collocationId != SystemGlobal.collocationId){//全套读取配置文件

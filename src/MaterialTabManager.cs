@@ -47,18 +47,18 @@ public class MaterialTabManager
 	/// <summary>
 	/// 重置所有面料标签的选中状态
 	/// </summary>
-	public void rest()
+	public void reset()
 	{
 		foreach(MaterialTabButton tab in Object.FindObjectsOfType(typeof(MaterialTabButton)))
 		{
-			tab.rest();
+			tab.reset();
 		}
 	}
 
 	/// <summary>
 	/// 隐藏所有面料标签
 	/// </summary>
-	public void restTabs()
+	public void resetTabs()
 	{
 		foreach(ItemData area in _core.systemData.data.materialArea)
 		{

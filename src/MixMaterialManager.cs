@@ -27,7 +27,7 @@ public class MixMaterialManager
 	/// <summary>
 	/// 清空混料面板
 	/// </summary>
-	public void restMixPanel()
+	public void resetMixPanel()
 	{
 		foreach(Transform child in _core.view.mixMaterialUI.transform)
 		{
@@ -35,27 +35,27 @@ public class MixMaterialManager
 		}
 	}
 
-	public void restEntireSuitMix()
+	public void resetEntireSuitMix()
 	{
 		SystemGlobal.mixEntireSuit.Clear();
 	}
 
-	public void restSuitMix()
+	public void resetSuitMix()
 	{
 		SystemGlobal.mixSuit.Clear();
 	}
 
-	public void restTrousersMix()
+	public void resetTrousersMix()
 	{
 		SystemGlobal.mixTrousers.Clear();
 	}
 
-	public void restShirtMix()
+	public void resetShirtMix()
 	{
 		SystemGlobal.mixShirt.Clear();
 	}
 
-	public void restTopCoatMix()
+	public void resetTopCoatMix()
 	{
 		SystemGlobal.mixTopCoat.Clear();
 	}

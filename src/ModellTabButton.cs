@@ -17,7 +17,7 @@ public class ModellTabButton : MonoBehaviour {
 	public void OnClick(){
 		if(!_core.view.loading.activeSelf && !SystemGlobal.materialLoading){
 			_core.materialTabManager.hideMaterial();
-			_core.materialTabManager.rest();
+			_core.materialTabManager.reset();
 			sp1.enabled = true;
 			_core.view.editionButton.transform.localScale = new Vector3(1, 1, 1);
 			_core.view.partsModelUI.transform.localScale = new Vector3(1, 1, 1);

@@ -28,22 +28,22 @@ public class PartsModelGrid : MonoBehaviour {
 	/// <summary>
 	/// 恢复所有item为非选中状态
 	/// </summary>
-	public void restItemSelected()
+	public void resetItemSelected()
 	{
 		foreach (Transform child in this.transform)
 		{
-			child.GetComponent<PartsModelItem>().restSelected();
+			child.GetComponent<PartsModelItem>().resetSelected();
 		}
 	}
 
 	/// <summary>
 	/// 恢复所有item的界面
 	/// </summary>
-	public void restPartsView()
+	public void resetPartsView()
 	{
 		foreach (Transform child in this.transform)
 		{
-			child.GetComponent<PartsModelItem>().restView();
+			child.GetComponent<PartsModelItem>().resetView();
 		}
 	}
 

@@ -18,13 +18,13 @@ public class PartsModelItem : MonoBehaviour {
 
 	IEnumerator Func(){
 		yield return new WaitForEndOfFrame();
-		_core.view.partsModelGrid.restPartsView();
+		_core.view.partsModelGrid.resetPartsView();
 	}
 
 	/*
 	 * 重置选中状态
 	 * */
-	public void restSelect(){
+	public void resetSelect(){
         //先置灰选中样式
 		UISprite sp1 = GetComponentsInChildren<UISprite>()[1];
 		if(sp1.enabled){
@@ -63,13 +63,13 @@ public class PartsModelItem : MonoBehaviour {
 		iconLoad ();
 	}
 
-	public void restSelected(){
+	public void resetSelected(){
 		UISprite sp1 = GetComponentsInChildren<UISprite>()[1];
 		sp1.enabled = false;
 		selected = false;
 	}
 
-	public void restView(){
+	public void resetView(){
 		UISprite sp1 = GetComponentsInChildren<UISprite>()[1];
 		sp1.enabled = false;
 	}
@@ -94,14 +94,14 @@ public class PartsModelItem : MonoBehaviour {
 		if (!_core.view.loading.activeSelf && !SystemGlobal.materialLoading) {
 			UISprite sp1 = GetComponentsInChildren<UISprite>()[1];
 			UITexture texture = GetComponentInChildren<UITexture> ();
-			_core.view.partsModelGrid.restItemSelected();
+			_core.view.partsModelGrid.resetItemSelected();
 			sp1.enabled = true;
 			texture.enabled = true;
 			// Choosing a style hides the fabric number and closes the fabric tabs.
 			_core.view.descLabel1.SetActive(false);
 
 				_core.materialTabManager.hideMaterial();
-				_core.materialTabManager.rest();
+				_core.materialTabManager.reset();
 
 			if(SystemGlobal.process==ClientPredef.PROCESS_VIRTUAL){
 				SystemGlobal.partsModelState = data.id;

@@ -41,12 +41,12 @@ public class ProcessNextButton:MonoBehaviour{
 			SystemGlobal.mixShirt=new ArrayList();
 			SystemGlobal.mixVest=new ArrayList();
 			SystemGlobal.mixTopCoat=new ArrayList();
-			_core.mixMaterialManager.restEntireSuitMix();
-			_core.mixMaterialManager.restMixPanel();
-			_core.mixMaterialManager.restShirtMix();
-			_core.mixMaterialManager.restSuitMix();
-			_core.mixMaterialManager.restTopCoatMix();
-			_core.mixMaterialManager.restTrousersMix();
+			_core.mixMaterialManager.resetEntireSuitMix();
+			_core.mixMaterialManager.resetMixPanel();
+			_core.mixMaterialManager.resetShirtMix();
+			_core.mixMaterialManager.resetSuitMix();
+			_core.mixMaterialManager.resetTopCoatMix();
+			_core.mixMaterialManager.resetTrousersMix();
 			SystemGlobal.mainMaterialVo=null;
 			SystemGlobal.shirtMaterialVo=null;
 			SystemGlobal.tieMaterialVo=null;
@@ -162,7 +162,7 @@ public class ProcessNextButton:MonoBehaviour{
 				// current product, so the panel opens on editions.
 				ModellTabButton tab = _core.view.editionTabButton.GetComponent<ModellTabButton>();
    				tab.OnClick();
-				_core.materialTabManager.restTabs();
+				_core.materialTabManager.resetTabs();
 				_core.materialTabManager.setTabAction(SystemGlobal.productId);
 			}
 		}
@@ -180,7 +180,7 @@ public class ProcessNextButton:MonoBehaviour{
 				}
 				ModellTabButton tab = _core.view.editionTabButton.GetComponent<ModellTabButton>();
    				tab.OnClick();
-				_core.materialTabManager.restTabs();
+				_core.materialTabManager.resetTabs();
 				_core.materialTabManager.setTabAction(SystemGlobal.productId);
 			}  else if (SystemGlobal.process == ClientPredef.PROCESS_VIRTUAL ) {
 				StartCoroutine(_core.call.capture());
@@ -200,7 +200,7 @@ public class ProcessNextButton:MonoBehaviour{
 				}
 				ModellTabButton tab = _core.view.editionTabButton.GetComponent<ModellTabButton>();
    				tab.OnClick();
-				_core.materialTabManager.restTabs();
+				_core.materialTabManager.resetTabs();
 				_core.materialTabManager.setTabAction(SystemGlobal.productId);
 			} else if (SystemGlobal.process == ClientPredef.PROCESS_VIRTUAL ) {
 				StartCoroutine(_core.call.capture());
@@ -220,7 +220,7 @@ public class ProcessNextButton:MonoBehaviour{
 				}
 				ModellTabButton tab = _core.view.editionTabButton.GetComponent<ModellTabButton>();
    				tab.OnClick();
-				_core.materialTabManager.restTabs();
+				_core.materialTabManager.resetTabs();
 				_core.materialTabManager.setTabAction(SystemGlobal.productId);
 			} else if (SystemGlobal.process == ClientPredef.PROCESS_VIRTUAL ) {
 				StartCoroutine(_core.call.capture());
@@ -239,7 +239,7 @@ public class ProcessNextButton:MonoBehaviour{
 				}
 				ModellTabButton tab = _core.view.editionTabButton.GetComponent<ModellTabButton>();
    				tab.OnClick();
-				_core.materialTabManager.restTabs();
+				_core.materialTabManager.resetTabs();
 				_core.materialTabManager.setTabAction(SystemGlobal.productId);
 			} else if (SystemGlobal.process == ClientPredef.PROCESS_VIRTUAL ) {
 				StartCoroutine(_core.call.capture());
@@ -272,7 +272,7 @@ public class ProcessNextButton:MonoBehaviour{
 		
 		ModellTabButton tab = _core.view.editionTabButton.GetComponent<ModellTabButton>();
 		tab.OnClick();
-		_core.materialTabManager.restTabs();
+		_core.materialTabManager.resetTabs();
 		_core.materialTabManager.setTabAction(SystemGlobal.productId);
 		
 		//调整相机焦点位置

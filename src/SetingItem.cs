@@ -17,7 +17,7 @@ public class SetingItem : MonoBehaviour {
 	/*
 	 * 重置选中状态
 	 * */
-	public void restSelect(){
+	public void resetSelect(){
 		selected = false;
 	}
 
