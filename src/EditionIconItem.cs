@@ -40,7 +40,8 @@ public class EditionIconItem : MonoBehaviour {
         if ( SystemGlobal.editionUpdate ) {
             // This runs every frame while SystemGlobal.editionUpdate is set, and MainMaterialList
             // must exist in the scene the whole time. The reset only happens when the list's x
-            // scale is exactly 1, which is the same scale Func uses to show or hide panels.
+            // scale is exactly 1, which is the same scale finishSelect uses to show or hide
+            // panels.
             GameObject materialList = GameObject.Find("MainMaterialList");
             if (materialList.transform.localScale.x == 1f) {
                 _core.materialTabManager.hideMaterial();
@@ -81,8 +82,8 @@ public class EditionIconItem : MonoBehaviour {
      * 点击(当前ModelItem)
      * */
     private void OnClick() {
-        // Clicks are ignored while the loading overlay is up or a model build is running. Func
-        // hides the overlay again when it finishes.
+        // Clicks are ignored while the loading overlay is up or a model build is running.
+        // finishSelect hides the overlay again when it finishes.
         if (!_core.view.loading.activeSelf && !SystemGlobal.materialLoading) {
             //有另外的Model
             if (SystemGlobal.editionState != data.id && SystemGlobal.process == ClientPredef.PROCESS_VIRTUAL) {
@@ -115,9 +116,9 @@ public class EditionIconItem : MonoBehaviour {
         return false;
     }
     /**
-     * Wait func
+     * Finish the selection: parts list, fabric tabs and panels
      */
-    private IEnumerator Func() {
+    private IEnumerator finishSelect() {
         // The first pass marks every part as init. After the grid has had a frame, the parts are
         // fetched again and only index 0 is marked.
         yield return new WaitForEndOfFrame();
@@ -222,8 +223,8 @@ public class EditionIconItem : MonoBehaviour {
         _core.view.mainBody.SetActive(true);
         if (!_core.view.loading.activeSelf && !SystemGlobal.materialLoading) {
             
-            // Cleared by Times about five seconds after the models are built, or at once when the
-            // edition has no main model.
+            // Cleared by releaseLoading about five seconds after the models are built, or at once
+            // when the edition has no main model.
             SystemGlobal.loading = true;
             if ( data != null && data.id > 0 ) {
                 UISprite sp1 = this.GetComponentsInChildren<UISprite>()[0];
@@ -232,7 +233,7 @@ public class EditionIconItem : MonoBehaviour {
                 SystemGlobal.partsModelState = 0;
                 if (SystemGlobal.isModelLoad) {
                     SystemGlobal.materialLoading = false;
-                    StartCoroutine(Func());
+                    StartCoroutine(finishSelect());
                 }else {
                     // The previous main model has to be found before editionState is overwritten
                     // below. In the other-virtual process its texture is reused for the new model.
@@ -431,8 +432,8 @@ public class EditionIconItem : MonoBehaviour {
 						// With 5, the loop checks at 5, 4, 3, 2, 1 and 0 and clears loading at 0,
 						// after five one-second waits. A start of 0 clears it at once; a negative
 						// start never clears it.
-						StartCoroutine(Times(5f));
-                        StartCoroutine(Func()); 
+						StartCoroutine(releaseLoading(5f));
+                        StartCoroutine(finishSelect()); 
                     } else {
                         SystemGlobal.materialLoading = false;
                         SystemGlobal.loading = false;
@@ -445,7 +446,7 @@ public class EditionIconItem : MonoBehaviour {
 	/**
 	 * 设置3D给定的时间才允许选择Model
 	 */ 
-	private IEnumerator Times(float seconds) {
+	private IEnumerator releaseLoading(float seconds) {
 		while ( seconds >= 0f ) {
 			if (seconds <= 0f) {
 				SystemGlobal.loading = false;

@@ -16,7 +16,7 @@ public class PartsModelItem : MonoBehaviour {
 
 	}
 
-	IEnumerator Func(){
+	IEnumerator resetPartsViewLater(){
 		yield return new WaitForEndOfFrame();
 		_core.view.partsModelGrid.resetPartsView();
 	}
