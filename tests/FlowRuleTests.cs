@@ -3,8 +3,8 @@ using Xunit;
 using static App;
 
 /// <summary>
-/// Rules the jobs rest on, run from the example: the catalogue's positional parse, the saved login,
-/// the order's fallbacks, the fabric tabs' default choice and the server's refusals.
+/// Rules the program rests on, run from the example: the catalogue's positional parse, the saved
+/// login, the order's fallbacks, the fabric tabs' default choice and the server's refusals.
 /// </summary>
 public class FlowRuleTests
 {

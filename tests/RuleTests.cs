@@ -3,7 +3,7 @@ using UnityEngine;
 using Xunit;
 
 /// <summary>
-/// Rules the jobs rest on, run in this process through the program's own classes, wired as
+/// Rules the program rests on, run in this process through the program's own classes, wired as
 /// UnityApp wires them (an Engine); no frame is run.
 /// </summary>
 public class RuleTests

@@ -2,9 +2,9 @@ using Xunit;
 using static App;
 
 /// <summary>
-/// One test a job of the fitting screen, run from the example as a user types it.
+/// What the fitting screen does, run from the example as a user types it.
 /// </summary>
-public class FittingJobTests
+public class FittingTests
 {
 	[Fact]
 	public void StartShowsIndexOverTheFirstCutWithTheBundledCatalogue ()

@@ -3,9 +3,9 @@ using Xunit;
 using static App;
 
 /// <summary>
-/// One test a job that goes through the business server, with its stand-in started here.
+/// What goes through the business server, with its stand-in started here.
 /// </summary>
-public class ServerJobTests
+public class ServerTests
 {
 	private static string SavedLogin (string answer)
 	{
